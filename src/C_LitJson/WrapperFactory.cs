@@ -1,0 +1,7 @@
+namespace C_LitJson
+{
+    /// <summary>
+    /// Creates an empty wrapper for the reader to fill.
+    /// </summary>
+    public delegate IJsonWrapper WrapperFactory();
+}

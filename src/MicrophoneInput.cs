@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members of its own.
+/// </summary>
+public class MicrophoneInput : MonoSingleton<MicrophoneInput>
+{
+
+}

@@ -1,0 +1,431 @@
+namespace TableProto
+{
+  /// <summary>
+  /// One table row as a protobuf message. Fields are matched on the wire by the numbers in
+  /// ProtoMember, not by property names. A number must never be changed or reused for another field
+  /// once data has been written. New columns take the next free number, 44 onward.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"sprite_info")]
+  public class sprite_info : global::ProtoBuf.IExtensible
+  {
+    /// <summary>
+    /// The serializer builds rows through this parameterless constructor, so the field initializers
+    /// below run before any field is read.
+    /// </summary>
+    public sprite_info() {}
+    
+    /// <summary>
+    /// Nothing here checks that IDs are unique; two rows with the same ID both survive a round
+    /// trip.
+    /// </summary>
+    private int _ID;
+    /// <summary>
+    /// IsRequired makes ID always written, even when it is 0. Every other member is left off the
+    /// wire when it equals its DefaultValue.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int ID
+    {
+      get { return _ID; }
+      set { _ID = value; }
+    }
+    /// <summary>
+    /// The initializer has to match DefaultValue("") below. An empty path is not written, so a
+    /// reader gets back whatever the initializer sets. A null path is also not written and comes
+    /// back as an empty string.
+    /// </summary>
+    private string _path = string.Empty;
+    /// <summary>
+    /// Default format writes the string as UTF-8 with a length prefix.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"path", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string path
+    {
+      get { return _path; }
+      set { _path = value; }
+    }
+    private string _name = string.Empty;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private int _isPreLoad;
+    /// <summary>
+    /// Stored as an int rather than a bool, so any value round-trips. TwosComplement writes a plain
+    /// varint: 0 to 127 take one byte, but a negative value takes ten.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isPreLoad", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int isPreLoad
+    {
+      get { return _isPreLoad; }
+      set { _isPreLoad = value; }
+    }
+    private int _is_show;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"is_show", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int is_show
+    {
+      get { return _is_show; }
+      set { _is_show = value; }
+    }
+    private int _event_type;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"event_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int event_type
+    {
+      get { return _event_type; }
+      set { _event_type = value; }
+    }
+    private float _box_size_x;
+    /// <summary>
+    /// FixedSize writes each float as 4 bytes whatever its value. A value of exactly 0 is not
+    /// written at all, because it equals the default.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"box_size_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_x
+    {
+      get { return _box_size_x; }
+      set { _box_size_x = value; }
+    }
+    private float _box_size_y;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"box_size_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_y
+    {
+      get { return _box_size_y; }
+      set { _box_size_y = value; }
+    }
+    private float _box_size_z;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"box_size_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_z
+    {
+      get { return _box_size_z; }
+      set { _box_size_z = value; }
+    }
+    private float _box_pos_x;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"box_pos_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_x
+    {
+      get { return _box_pos_x; }
+      set { _box_pos_x = value; }
+    }
+    private float _box_pos_y;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"box_pos_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_y
+    {
+      get { return _box_pos_y; }
+      set { _box_pos_y = value; }
+    }
+    private float _box_pos_z;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"box_pos_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_z
+    {
+      get { return _box_pos_z; }
+      set { _box_pos_z = value; }
+    }
+    /// <summary>
+    /// Position, scale and rotation share one layout. Each has start x/y/z and target x/y/z, then a
+    /// delay, then the pos_dura, scale_drua or rat_drua value, then two int type codes.
+    /// </summary>
+    private float _orig_posi_x;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"orig_posi_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_x
+    {
+      get { return _orig_posi_x; }
+      set { _orig_posi_x = value; }
+    }
+    private float _orig_posi_y;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"orig_posi_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_y
+    {
+      get { return _orig_posi_y; }
+      set { _orig_posi_y = value; }
+    }
+    private float _orig_posi_z;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"orig_posi_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_z
+    {
+      get { return _orig_posi_z; }
+      set { _orig_posi_z = value; }
+    }
+    private float _target_x;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"target_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_x
+    {
+      get { return _target_x; }
+      set { _target_x = value; }
+    }
+    private float _target_y;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"target_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_y
+    {
+      get { return _target_y; }
+      set { _target_y = value; }
+    }
+    private float _target_z;
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"target_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_z
+    {
+      get { return _target_z; }
+      set { _target_z = value; }
+    }
+    private int _sorting_layer;
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"sorting_layer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sorting_layer
+    {
+      get { return _sorting_layer; }
+      set { _sorting_layer = value; }
+    }
+    private float _pos_delay;
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"pos_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float pos_delay
+    {
+      get { return _pos_delay; }
+      set { _pos_delay = value; }
+    }
+    private float _pos_dura;
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"pos_dura", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float pos_dura
+    {
+      get { return _pos_dura; }
+      set { _pos_dura = value; }
+    }
+    private int _pos_type;
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"pos_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int pos_type
+    {
+      get { return _pos_type; }
+      set { _pos_type = value; }
+    }
+    private int _re_pos_type;
+    [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"re_pos_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_pos_type
+    {
+      get { return _re_pos_type; }
+      set { _re_pos_type = value; }
+    }
+    private float _orig_scale_x;
+    /// <summary>
+    /// An absent scale reads back as 0, not 1, since nothing here sets a different default. A row
+    /// that leaves these columns empty carries a zero scale on every axis.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"orig_scale_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_x
+    {
+      get { return _orig_scale_x; }
+      set { _orig_scale_x = value; }
+    }
+    private float _orig_scale_y;
+    [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name=@"orig_scale_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_y
+    {
+      get { return _orig_scale_y; }
+      set { _orig_scale_y = value; }
+    }
+    private float _orig_scale_z;
+    [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"orig_scale_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_z
+    {
+      get { return _orig_scale_z; }
+      set { _orig_scale_z = value; }
+    }
+    private float _target_scale_x;
+    [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name=@"target_scale_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_x
+    {
+      get { return _target_scale_x; }
+      set { _target_scale_x = value; }
+    }
+    private float _target_scale_y;
+    [global::ProtoBuf.ProtoMember(28, IsRequired = false, Name=@"target_scale_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_y
+    {
+      get { return _target_scale_y; }
+      set { _target_scale_y = value; }
+    }
+    private float _target_scale_z;
+    [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name=@"target_scale_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_z
+    {
+      get { return _target_scale_z; }
+      set { _target_scale_z = value; }
+    }
+    private float _scale_delay;
+    [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name=@"scale_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float scale_delay
+    {
+      get { return _scale_delay; }
+      set { _scale_delay = value; }
+    }
+    private float _scale_drua;
+    [global::ProtoBuf.ProtoMember(31, IsRequired = false, Name=@"scale_drua", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float scale_drua
+    {
+      get { return _scale_drua; }
+      set { _scale_drua = value; }
+    }
+    private int _scale_type;
+    [global::ProtoBuf.ProtoMember(32, IsRequired = false, Name=@"scale_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int scale_type
+    {
+      get { return _scale_type; }
+      set { _scale_type = value; }
+    }
+    private int _re_scale_type;
+    [global::ProtoBuf.ProtoMember(33, IsRequired = false, Name=@"re_scale_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_scale_type
+    {
+      get { return _re_scale_type; }
+      set { _re_scale_type = value; }
+    }
+    private float _orig_rat_x;
+    [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"orig_rat_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_x
+    {
+      get { return _orig_rat_x; }
+      set { _orig_rat_x = value; }
+    }
+    private float _orig_rat_y;
+    [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"orig_rat_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_y
+    {
+      get { return _orig_rat_y; }
+      set { _orig_rat_y = value; }
+    }
+    private float _orig_rat_z;
+    [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"orig_rat_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_z
+    {
+      get { return _orig_rat_z; }
+      set { _orig_rat_z = value; }
+    }
+    private float _target_rat_x;
+    [global::ProtoBuf.ProtoMember(37, IsRequired = false, Name=@"target_rat_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_x
+    {
+      get { return _target_rat_x; }
+      set { _target_rat_x = value; }
+    }
+    private float _target_rat_y;
+    [global::ProtoBuf.ProtoMember(38, IsRequired = false, Name=@"target_rat_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_y
+    {
+      get { return _target_rat_y; }
+      set { _target_rat_y = value; }
+    }
+    private float _target_rat_z;
+    [global::ProtoBuf.ProtoMember(39, IsRequired = false, Name=@"target_rat_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_z
+    {
+      get { return _target_rat_z; }
+      set { _target_rat_z = value; }
+    }
+    private float _rat_delay;
+    [global::ProtoBuf.ProtoMember(40, IsRequired = false, Name=@"rat_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float rat_delay
+    {
+      get { return _rat_delay; }
+      set { _rat_delay = value; }
+    }
+    private float _rat_drua;
+    [global::ProtoBuf.ProtoMember(41, IsRequired = false, Name=@"rat_drua", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float rat_drua
+    {
+      get { return _rat_drua; }
+      set { _rat_drua = value; }
+    }
+    private int _rat_type;
+    [global::ProtoBuf.ProtoMember(42, IsRequired = false, Name=@"rat_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int rat_type
+    {
+      get { return _rat_type; }
+      set { _rat_type = value; }
+    }
+    private int _re_rat_type;
+    [global::ProtoBuf.ProtoMember(43, IsRequired = false, Name=@"re_rat_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_rat_type
+    {
+      get { return _re_rat_type; }
+      set { _re_rat_type = value; }
+    }
+    /// <summary>
+    /// Holds fields whose numbers this class does not declare. Data written with a newer schema
+    /// keeps those fields through a read and re-write instead of losing them.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+  /// <summary>
+  /// Container for a whole table: a single repeated field of rows.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"sprite_info_ARRAY")]
+  public class sprite_info_ARRAY : global::ProtoBuf.IExtensible
+  {
+    public sprite_info_ARRAY() {}
+    
+    /// <summary>
+    /// Readonly with no setter, so the serializer fills this list in place. Deserializing into an
+    /// existing instance appends rows to the ones already there rather than replacing them.
+    /// </summary>
+    private readonly global::System.Collections.Generic.List<global::TableProto.sprite_info> _items = new global::System.Collections.Generic.List<global::TableProto.sprite_info>();
+    /// <summary>
+    /// Each row is written as its own length-delimited entry, in list order. An empty list writes
+    /// nothing and reads back as an empty list, never null.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::TableProto.sprite_info> items
+    {
+      get { return _items; }
+    }
+  
+    /// <summary>
+    /// Same unknown-field store as on the row type, kept at table level.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

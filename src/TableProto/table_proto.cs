@@ -1,0 +1,422 @@
+namespace TableProto
+{
+  /// <summary>
+  /// One row of the chapter table. Each member's ProtoMember number is its identity in stored data,
+  /// so numbers must stay unique and unchanged. Reusing a retired number for a field of another
+  /// type would misread old rows.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"haretortoise_chapter11_info")]
+  public class haretortoise_chapter11_info : global::ProtoBuf.IExtensible
+  {
+    private int _ID;
+    /// <summary>
+    /// Because this member is required, ID is written even when it is 0. Every other member is
+    /// written only when it differs from its default.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int ID
+    {
+      get { return _ID; }
+      set { _ID = value; }
+    }
+    private string _path = "";
+    /// <summary>
+    /// protobuf-net skips a member whose value equals its DefaultValue, and a reader that finds the
+    /// member absent keeps the field initializer. The initializer and the attribute must therefore
+    /// stay equal. If only one of them changed, a value equal to the attribute would be skipped and
+    /// read back as the initializer. A null path is also not written, and it reads back as "".
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"path", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string path
+    {
+      get { return _path; }
+      set { _path = value; }
+    }
+    private string _name = "";
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private int _isPreLoad = default(int);
+    /// <summary>
+    /// TwosComplement is a plain varint. A value of 1 takes one byte on the wire, but any negative
+    /// value such as -1 takes ten. The int flags and types are cheapest when kept non-negative.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isPreLoad", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int isPreLoad
+    {
+      get { return _isPreLoad; }
+      set { _isPreLoad = value; }
+    }
+    private int _is_show = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"is_show", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int is_show
+    {
+      get { return _is_show; }
+      set { _is_show = value; }
+    }
+    private int _event_type = default(int);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"event_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int event_type
+    {
+      get { return _event_type; }
+      set { _event_type = value; }
+    }
+    private float _box_size_x = default(float);
+    /// <summary>
+    /// FixedSize stores each float as four bytes, whatever its value. Field numbers 1 to 15 have
+    /// one-byte keys, so this x, y, z group costs 15 bytes when all three values are non-zero.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"box_size_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_x
+    {
+      get { return _box_size_x; }
+      set { _box_size_x = value; }
+    }
+    private float _box_size_y = default(float);
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"box_size_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_y
+    {
+      get { return _box_size_y; }
+      set { _box_size_y = value; }
+    }
+    private float _box_size_z = default(float);
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"box_size_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_size_z
+    {
+      get { return _box_size_z; }
+      set { _box_size_z = value; }
+    }
+    private float _box_pos_x = default(float);
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"box_pos_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_x
+    {
+      get { return _box_pos_x; }
+      set { _box_pos_x = value; }
+    }
+    private float _box_pos_y = default(float);
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"box_pos_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_y
+    {
+      get { return _box_pos_y; }
+      set { _box_pos_y = value; }
+    }
+    private float _box_pos_z = default(float);
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"box_pos_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float box_pos_z
+    {
+      get { return _box_pos_z; }
+      set { _box_pos_z = value; }
+    }
+    private float _orig_posi_x = default(float);
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"orig_posi_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_x
+    {
+      get { return _orig_posi_x; }
+      set { _orig_posi_x = value; }
+    }
+    private float _orig_posi_y = default(float);
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"orig_posi_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_y
+    {
+      get { return _orig_posi_y; }
+      set { _orig_posi_y = value; }
+    }
+    private float _orig_posi_z = default(float);
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"orig_posi_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_posi_z
+    {
+      get { return _orig_posi_z; }
+      set { _orig_posi_z = value; }
+    }
+    private float _target_x = default(float);
+    /// <summary>
+    /// From field 16 onward the key takes two bytes, so each non-zero float here costs six bytes
+    /// instead of five.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"target_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_x
+    {
+      get { return _target_x; }
+      set { _target_x = value; }
+    }
+    private float _target_y = default(float);
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"target_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_y
+    {
+      get { return _target_y; }
+      set { _target_y = value; }
+    }
+    private float _target_z = default(float);
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"target_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_z
+    {
+      get { return _target_z; }
+      set { _target_z = value; }
+    }
+    private int _sorting_layer = default(int);
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"sorting_layer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sorting_layer
+    {
+      get { return _sorting_layer; }
+      set { _sorting_layer = value; }
+    }
+    private float _pos_delay = default(float);
+    /// <summary>
+    /// A delay of 0 is not written at all. Since -0.0 compares equal to 0, it is skipped too and
+    /// reads back as +0.0.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"pos_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float pos_delay
+    {
+      get { return _pos_delay; }
+      set { _pos_delay = value; }
+    }
+    private float _pos_dura = default(float);
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"pos_dura", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float pos_dura
+    {
+      get { return _pos_dura; }
+      set { _pos_dura = value; }
+    }
+    private int _pos_type = default(int);
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"pos_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int pos_type
+    {
+      get { return _pos_type; }
+      set { _pos_type = value; }
+    }
+    private int _re_pos_type = default(int);
+    [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"re_pos_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_pos_type
+    {
+      get { return _re_pos_type; }
+      set { _re_pos_type = value; }
+    }
+    private float _orig_scale_x = default(float);
+    [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"orig_scale_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_x
+    {
+      get { return _orig_scale_x; }
+      set { _orig_scale_x = value; }
+    }
+    private float _orig_scale_y = default(float);
+    [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name=@"orig_scale_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_y
+    {
+      get { return _orig_scale_y; }
+      set { _orig_scale_y = value; }
+    }
+    private float _orig_scale_z = default(float);
+    [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"orig_scale_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_scale_z
+    {
+      get { return _orig_scale_z; }
+      set { _orig_scale_z = value; }
+    }
+    private float _target_scale_x = default(float);
+    [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name=@"target_scale_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_x
+    {
+      get { return _target_scale_x; }
+      set { _target_scale_x = value; }
+    }
+    private float _target_scale_y = default(float);
+    [global::ProtoBuf.ProtoMember(28, IsRequired = false, Name=@"target_scale_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_y
+    {
+      get { return _target_scale_y; }
+      set { _target_scale_y = value; }
+    }
+    private float _target_scale_z = default(float);
+    [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name=@"target_scale_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_scale_z
+    {
+      get { return _target_scale_z; }
+      set { _target_scale_z = value; }
+    }
+    private float _scale_delay = default(float);
+    [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name=@"scale_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float scale_delay
+    {
+      get { return _scale_delay; }
+      set { _scale_delay = value; }
+    }
+    private float _scale_drua = default(float);
+    /// <summary>
+    /// The Name string, spelling included, is what schema export sees. In the binary stream only
+    /// the number 31 identifies the field, so renaming the property keeps old data readable while
+    /// renumbering it does not.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(31, IsRequired = false, Name=@"scale_drua", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float scale_drua
+    {
+      get { return _scale_drua; }
+      set { _scale_drua = value; }
+    }
+    private int _scale_type = default(int);
+    [global::ProtoBuf.ProtoMember(32, IsRequired = false, Name=@"scale_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int scale_type
+    {
+      get { return _scale_type; }
+      set { _scale_type = value; }
+    }
+    private int _re_scale_type = default(int);
+    [global::ProtoBuf.ProtoMember(33, IsRequired = false, Name=@"re_scale_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_scale_type
+    {
+      get { return _re_scale_type; }
+      set { _re_scale_type = value; }
+    }
+    private float _orig_rat_x = default(float);
+    [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"orig_rat_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_x
+    {
+      get { return _orig_rat_x; }
+      set { _orig_rat_x = value; }
+    }
+    private float _orig_rat_y = default(float);
+    [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"orig_rat_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_y
+    {
+      get { return _orig_rat_y; }
+      set { _orig_rat_y = value; }
+    }
+    private float _orig_rat_z = default(float);
+    [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"orig_rat_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float orig_rat_z
+    {
+      get { return _orig_rat_z; }
+      set { _orig_rat_z = value; }
+    }
+    private float _target_rat_x = default(float);
+    [global::ProtoBuf.ProtoMember(37, IsRequired = false, Name=@"target_rat_x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_x
+    {
+      get { return _target_rat_x; }
+      set { _target_rat_x = value; }
+    }
+    private float _target_rat_y = default(float);
+    [global::ProtoBuf.ProtoMember(38, IsRequired = false, Name=@"target_rat_y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_y
+    {
+      get { return _target_rat_y; }
+      set { _target_rat_y = value; }
+    }
+    private float _target_rat_z = default(float);
+    [global::ProtoBuf.ProtoMember(39, IsRequired = false, Name=@"target_rat_z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float target_rat_z
+    {
+      get { return _target_rat_z; }
+      set { _target_rat_z = value; }
+    }
+    private float _rat_delay = default(float);
+    [global::ProtoBuf.ProtoMember(40, IsRequired = false, Name=@"rat_delay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float rat_delay
+    {
+      get { return _rat_delay; }
+      set { _rat_delay = value; }
+    }
+    private float _rat_drua = default(float);
+    [global::ProtoBuf.ProtoMember(41, IsRequired = false, Name=@"rat_drua", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float rat_drua
+    {
+      get { return _rat_drua; }
+      set { _rat_drua = value; }
+    }
+    private int _rat_type = default(int);
+    [global::ProtoBuf.ProtoMember(42, IsRequired = false, Name=@"rat_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int rat_type
+    {
+      get { return _rat_type; }
+      set { _rat_type = value; }
+    }
+    private int _re_rat_type = default(int);
+    [global::ProtoBuf.ProtoMember(43, IsRequired = false, Name=@"re_rat_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int re_rat_type
+    {
+      get { return _re_rat_type; }
+      set { _re_rat_type = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    /// <summary>
+    /// Fields that the stream carries under numbers this class does not declare, for example a
+    /// field 44, are kept here. They are written back out on serialize, so re-saving a row does not
+    /// drop them. When createIfMissing is false and no such fields were read, the stored object
+    /// stays null.
+    /// </summary>
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+  /// <summary>
+  /// Root message for the whole table. It has a single repeated field 1 holding the rows, so a
+  /// stream of N rows is N length-prefixed row messages in sequence under the same key.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"haretortoise_chapter11_info_ARRAY")]
+  public class haretortoise_chapter11_info_ARRAY : global::ProtoBuf.IExtensible
+  {
+    /// <summary>
+    /// The list is created once and has no setter, so protobuf-net fills this same instance on
+    /// deserialize. Merging a second stream into an object that already holds rows appends the new
+    /// rows after them instead of replacing them. An empty list writes nothing and reads back as an
+    /// empty list, never null. Row order follows the stream, and duplicate IDs are kept as separate
+    /// rows.
+    /// </summary>
+    private readonly global::System.Collections.Generic.List<TableProto.haretortoise_chapter11_info> _items = new global::System.Collections.Generic.List<TableProto.haretortoise_chapter11_info>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<TableProto.haretortoise_chapter11_info> items
+    {
+      get { return _items; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
