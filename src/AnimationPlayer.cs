@@ -52,12 +52,12 @@ public class AnimationPlayer
         if (!string.IsNullOrEmpty(JsonPath))
         {
             string configPath = C_Json.GetJsonPathString("Entity/Character/AnimationConfig/" + JsonPath);
-            C_LitJson.JsonData data = C_Json.GetJsonKeyJsonData(configPath, "Config");
+            LitJson.JsonData data = C_Json.GetJsonKeyJsonData(configPath, "Config");
             if (data != null)
             {
                 for (int i = 0; i < data.Count; i++)
                 {
-                    C_LitJson.JsonData jsonData = data[i];
+                    LitJson.JsonData jsonData = data[i];
                     if (jsonData != null)
                     {
                         PlayerAnimation animation = new PlayerAnimation();
@@ -68,7 +68,7 @@ public class AnimationPlayer
                         animation.EffectName = C_Json.GetJsonKeyString(jsonData, "EffectName");
                         // Animation is an ordered list: index 0 is played alone, sing and voice
                         // chains also read indices 1 and 2.
-                        C_LitJson.JsonData animationArray = C_Json.GetJsonKeyJsonData(jsonData, "Animation");
+                        LitJson.JsonData animationArray = C_Json.GetJsonKeyJsonData(jsonData, "Animation");
                         if (animationArray != null)
                         {
                             for (int j = 0; j < animationArray.Count; j++)

@@ -21,7 +21,7 @@ public class EffectPlayer
         if (!string.IsNullOrEmpty(JsonPath))
         {
             string configPath = C_Framework.C_Json.GetJsonPathString("Entity/Character/EffectConfig/" + JsonPath);
-            C_LitJson.JsonData data = C_Framework.C_Json.GetJsonKeyJsonData(configPath, "Config");
+            LitJson.JsonData data = C_Framework.C_Json.GetJsonKeyJsonData(configPath, "Config");
             if (data != null)
             {
                 for (int i = 0; i < data.Count; i++)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using C_LitJson;
+using LitJson;
 using UnityEngine;
 using C_Framework;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 using UnityEngine;
 
 /// <summary>

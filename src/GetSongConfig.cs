@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// Loads song names from the "Config" array of the SongConfig file. Returns an empty list when the

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// Loads the Before and Later phrase lists for an id through the VoiceConfig index.

@@ -1,5 +1,5 @@
 using C_Framework;
-using C_LitJson;
+using LitJson;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// 角色道具动效配置

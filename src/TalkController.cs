@@ -12,7 +12,7 @@ public class TalkController : C_MonoSingleton<TalkController>
     {
         public int groupType;
         public string resultType;
-        public C_LitJson.JsonData values;
+        public LitJson.JsonData values;
     }
 
     bool m_bAIListening;
@@ -173,10 +173,10 @@ public class TalkController : C_MonoSingleton<TalkController>
 
         Debug.Log("识别结果:" + result);
 
-        C_LitJson.JsonData ja = new C_LitJson.JsonData();
+        LitJson.JsonData ja = new LitJson.JsonData();
         ja["inputText"] = result;
 
-        C_LitJson.JsonData js = new C_LitJson.JsonData();
+        LitJson.JsonData js = new LitJson.JsonData();
         js["reqType"] = 0;
         js["perception"] = ja;
 
@@ -220,7 +220,7 @@ public class TalkController : C_MonoSingleton<TalkController>
         {
             Debug.Log(result);
 
-            C_LitJson.JsonData dataResults = C_Json.GetJsonKeyJsonData(result, "results");
+            LitJson.JsonData dataResults = C_Json.GetJsonKeyJsonData(result, "results");
 
             List<ServerAnswer> result_List = new List<ServerAnswer>();
             for (int i = 0; i < dataResults.Count; ++i)

@@ -1,4 +1,4 @@
-using C_LitJson;
+using LitJson;
 using C_Framework;
 using System.Collections.Generic;
 using UnityEngine;

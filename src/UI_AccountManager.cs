@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// 账户管理界面

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 using DG.Tweening;
 
 /// <summary>

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// Screen for the daily getup and sleep times and for the usage and rest lengths, loaded from and

@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using C_Framework;
-using C_LitJson;
+using LitJson;
 
 /// <summary>
 /// Short localized message that closes itself after a duration, 2 seconds unless a second parameter
