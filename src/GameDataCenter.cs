@@ -275,7 +275,10 @@ public class GameDataCenter : Singleton<GameDataCenter>
 
                 // Token刷新串
                 Singleton<HttpsConfig>.GetInstance().httpsToken = jsonData["data"]["auth"]["token"].ToString();
-
+                if (jsonData["data"]["auth"].Contains("refreshToken"))
+                {
+                    Singleton<HttpsConfig>.GetInstance().refreshToken = jsonData["data"]["auth"]["refreshToken"].ToString();
+                }
 
                 // 调用登录成功回调
                 Singleton<SDKManager>.GetInstance().SendLoginSuccess(m_accountId);

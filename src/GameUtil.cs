@@ -7,7 +7,7 @@ using C_Framework;
 
 public class GameUtil
 {
-    public static PlayerData PlayerData = new PlayerData();
+    public static PlayerData PlayerData = Game.PlayerData;
 
     /// <summary>
     /// Guest sign-in; on code "0" stores the account and token and then loads the profile. Any

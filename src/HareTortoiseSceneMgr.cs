@@ -58,6 +58,11 @@ public class HareTortoiseSceneMgr : SceneMgr
 
     public bool IsUnLoadingChapter { get; private set; }
 
+    public static new HareTortoiseSceneMgr GetInstance()
+    {
+        return MonoSingleton<HareTortoiseSceneMgr>.GetInstance();
+    }
+
     protected override void Init()
     {
         base.Init();

@@ -1,5 +1,5 @@
 /// <summary>
-/// Explicit values; the animation states start at 101 and there is no 102.
+/// Explicit values; the animation states start at 101.
 /// </summary>
 public enum MovementState
 {
@@ -23,6 +23,7 @@ public enum MovementState
     Radio = 17,
     Recognition = 18,
     A_Animation = 101,
+    FlyInAnimation = 102,
     C_Animation = 103,
     D_Animation = 104,
     E_Animation = 105,

@@ -206,7 +206,7 @@ public class RedChapter6 : HomeChapter
         if (m_Go!=null)
         {
             // The knock emitter is removed immediately so that m_Go is free for the smoke effect.
-            DestroyImmediate(m_Go.gameObject);
+            GameObject.DestroyImmediate(m_Go.gameObject);
         }
 
         m_Go = GameObject.Instantiate(prefab) as GameObject;

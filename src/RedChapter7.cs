@@ -200,7 +200,7 @@ public class RedChapter7 : HomeChapter
                     }
                     else
                     {
-                        DestroyImmediate(m_Go.gameObject);
+                        GameObject.DestroyImmediate(m_Go.gameObject);
                     }
 
 
@@ -359,7 +359,7 @@ public class RedChapter7 : HomeChapter
         // The glasses effect has no timed destroy, so it is removed here if it still exists.
         if (m_Go != null)
         {
-            Destroy(m_Go.gameObject);
+            GameObject.Destroy(m_Go.gameObject);
         }
 
         SoundManager.GetInstance().StopOtherSound();

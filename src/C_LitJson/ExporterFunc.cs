@@ -1,3 +1,4 @@
+using LitJson;
 namespace C_LitJson
 {
     /// <summary>

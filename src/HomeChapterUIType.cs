@@ -1,0 +1,7 @@
+/// <summary>
+/// 家庭安全章节界面类型
+/// </summary>
+public enum HomeChapterUIType
+{
+    ChapterMain,
+}

@@ -1,0 +1,28 @@
+// Stand-in for Unity (UnityEngine.EventSystems.PointerEventData): where the pointer is and what it pressed or drags.
+namespace UnityEngine.EventSystems
+{
+    public class PointerEventData : BaseEventData
+    {
+        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+
+        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+
+        public int pointerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 pressPosition { get; set; }
+        public Vector2 delta { get; set; }
+        public InputButton button { get; set; }
+        public int clickCount { get; set; }
+        public bool eligibleForClick { get; set; }
+        public bool dragging { get; set; }
+        public GameObject pointerPress { get; set; }
+        public GameObject rawPointerPress { get; set; }
+        public GameObject pointerDrag { get; set; }
+        public GameObject pointerEnter { get; set; }
+        public RaycastResult pointerCurrentRaycast { get; set; }
+        public RaycastResult pointerPressRaycast { get; set; }
+        public Camera enterEventCamera => pointerCurrentRaycast.module != null ? pointerCurrentRaycast.module.eventCamera : Camera.main;
+        public Camera pressEventCamera => enterEventCamera;
+        public bool IsPointerMoving() => delta != Vector2.zero;
+    }
+}

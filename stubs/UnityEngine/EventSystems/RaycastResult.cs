@@ -1,0 +1,13 @@
+// Stand-in for Unity (UnityEngine.EventSystems.RaycastResult): an object under the pointer.
+namespace UnityEngine.EventSystems
+{
+    public struct RaycastResult
+    {
+        public GameObject gameObject { get; set; }
+        public UnityEngine.UI.GraphicRaycaster module;
+        public float distance;
+        public Vector3 worldPosition;
+        public Vector2 screenPosition;
+        public bool isValid => gameObject != null;
+    }
+}

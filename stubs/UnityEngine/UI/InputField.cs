@@ -1,0 +1,44 @@
+// Stand-in for Unity (UnityEngine.UI.InputField): holds text the host types (Engine.SetInputText).
+using System;
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class InputField : Selectable
+    {
+        [Serializable]
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        [Serializable]
+        public class SubmitEvent : UnityEvent<string>
+        {
+        }
+
+        [SerializeField] string m_Text = "";
+        [SerializeField] Text m_TextComponent;
+        [SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
+        [SerializeField] SubmitEvent m_OnEndEdit = new SubmitEvent();
+
+        public OnChangeEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
+        public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
+        public Text textComponent { get => m_TextComponent; set => m_TextComponent = value; }
+        public int characterLimit { get; set; }
+        public bool isFocused => false;
+
+        public string text
+        {
+            get => m_Text;
+            set
+            {
+                value = value ?? "";
+                if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
+                if (m_Text == value) return;
+                m_Text = value;
+                if (m_TextComponent != null) m_TextComponent.text = value;
+                m_OnValueChanged.Invoke(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity (UnityEngine.UI.MaskableGraphic): a Graphic a mask can clip.
+namespace UnityEngine.UI
+{
+    public abstract class MaskableGraphic : Graphic
+    {
+        public bool maskable { get; set; } = true;
+    }
+}

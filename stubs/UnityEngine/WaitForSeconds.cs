@@ -1,0 +1,9 @@
+// Stand-in for Unity (UnityEngine.WaitForSeconds): waits the given seconds of scaled game time.
+namespace UnityEngine
+{
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal float m_Seconds;
+        public WaitForSeconds(float seconds) { m_Seconds = seconds; }
+    }
+}

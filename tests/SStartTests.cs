@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using PhoneStandIn;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+// The S start: the boot scene's GameFramework → version update → loading of the lobby → LobbyState → LobbyUIForm,
+// against the server and phone stand-ins, first as a new tourist, then with the stored refresh token.
+[Collection("Engine")]
+public class SStartTests
+{
+    const string BootScene = "Launch";
+
+    [Fact]
+    public void SStartReachesTheLobbyAsTouristAndStoresTheToken()
+    {
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        string data = Path.Combine(Path.GetTempPath(), "sstart-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            List<float> progress = new List<float>();
+            Boot(server, data);
+            Singleton<EventRouter>.GetInstance().AddEventHandler<float>("LOADING_UPDATE_PROGRESS", p => progress.Add(p));
+            RunUntil(() => Engine.Find("LobbyUIForm") != null);
+
+            Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
+            Assert.NotNull(Singleton<ActorManager>.GetInstance().mHeroCharactor.modelContainer);
+            Assert.Null(Engine.Find("LaunchUIForm"));
+            Assert.Equal(1f, progress.Last());
+            RunUntil(() => Requested(server, "POST /api/usercarrottask/1"));
+            Assert.True(Requested(server, "GET /files/version.json"));
+            Assert.True(Requested(server, "POST /api/toursignin"));
+            Assert.True(Requested(server, "POST /api/client/clientInfo"));
+            Assert.True(Requested(server, "POST /api/dialogue/search"));
+            Assert.False(string.IsNullOrEmpty(PlayerPrefs.GetString("HttpsToken")));
+        }
+        finally
+        {
+            server.Stop();
+            Engine.Reset();
+            Engine.DataFolder = null;
+            Directory.Delete(data, true);
+        }
+    }
+
+    [Fact]
+    public void NextStartRefreshesTheStoredTokenInsteadOfSigningInAgain()
+    {
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        string data = Path.Combine(Path.GetTempPath(), "sstart-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            Boot(server, data);
+            RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            string refreshToken = PlayerPrefs.GetString("RefreshTokens");
+            Assert.False(string.IsNullOrEmpty(refreshToken));
+            Application.Quit();
+            Engine.Tick();
+
+            int before = server.Requests.Count;
+            Boot(server, data);
+            RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            List<string> second = server.Requests.ToArray().Skip(before).ToList();
+            Assert.Contains("POST /api/refreshtoken", second);
+            Assert.DoesNotContain("POST /api/toursignin", second);
+            Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
+            Assert.NotEqual(refreshToken, PlayerPrefs.GetString("RefreshTokens"));
+        }
+        finally
+        {
+            server.Stop();
+            Engine.Reset();
+            Engine.DataFolder = null;
+            Directory.Delete(data, true);
+        }
+    }
+
+    /// <summary>A new run of the program: fresh singletons and engine, the phone pointing at the server, the boot scene loaded.</summary>
+    static void Boot(GameServer.Server server, string dataFolder)
+    {
+        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
+        {
+            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+            {
+                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+        }
+        GameFramework.IsDown = false;
+        Engine.Reset();
+        Engine.DataFolder = dataFolder;
+        Phone.ServerUrl = server.BaseUrl;
+        Phone.Install();
+        Engine.RegisterScene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
+        Engine.LoadFirstScene(BootScene);
+    }
+
+    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
+    static void RunUntil(Func<bool> done)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!done())
+        {
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
+            Engine.Tick();
+            Thread.Sleep(2);
+        }
+    }
+
+    static bool Requested(GameServer.Server server, string request)
+    {
+        return server.Requests.ToArray().Contains(request);
+    }
+}
