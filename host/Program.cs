@@ -29,15 +29,17 @@ public static class Host
         Phone.ServerUrl = server != null ? server.BaseUrl : url;
 
         // C start: Start loads Main, whose MainScene starts Game; UI_MainBg and UI_Main are screens of the scene.
-        Engine.RegisterScene("Start", () => new GameObject("StartScene").AddComponent<StartScene>());
-        Engine.RegisterScene("Main", () =>
+        Scene("Start", () => new GameObject("StartScene").AddComponent<StartScene>());
+        Scene("Main", () =>
         {
             new GameObject("MainScene").AddComponent<MainScene>();
             SceneScreen("UI_MainBg");
             SceneScreen("UI_Main");
         });
-        // S start: the boot object; Lobby, HomeSafe, RedHat and HareTortoise are left empty (their managers are made by code).
-        Engine.RegisterScene(BootScene, () => new GameObject("GameFramework").AddComponent(ProjectType("GameFramework")));
+        // S start: the boot object; Lobby and the three stories hold only their camera (their managers are made by code).
+        Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
+        foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
+            Scene(name, () => { });
         return server;
     }
 
@@ -47,8 +49,15 @@ public static class Host
         ui.name = name;
     }
 
-    static Type ProjectType(string name) =>
-        Type.GetType(name + ", Game") ?? throw new InvalidOperationException(name + " is not in the build.");
+    /// <summary>Every scene has its main camera beside its own roots.</summary>
+    static void Scene(string name, Action roots)
+    {
+        Engine.RegisterScene(name, () =>
+        {
+            new GameObject("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+            roots();
+        });
+    }
 
     public static void Main(string[] args)
     {

@@ -10,7 +10,7 @@ public class GameUtil
     public static PlayerData PlayerData = Game.PlayerData;
 
     /// <summary>
-    /// Guest sign-in; on code "0" stores the account and token and then loads the profile. Any
+    /// Guest sign-in; on code "0" stores the account, token and refresh token and then loads the profile. Any
     /// other code is ignored silently.
     /// </summary>
     public static void ToueistLogin()
@@ -31,6 +31,7 @@ public class GameUtil
                         JsonData data = C_Json.GetJsonKeyJsonData(result, "data");
                         PlayerData.AccountID = C_Json.GetJsonKeyString(data, "account", "accountId");
                         PlayerData.Token = C_Json.GetJsonKeyString(data, "auth", "token");
+                        PlayerData.RefreshToken = C_Json.GetJsonKeyString(data, "auth", "refreshToken");
 
                         //请求宝贝信息
                         RequestPlayerInfo();

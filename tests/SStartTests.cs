@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -15,8 +14,6 @@ using Xunit;
 [Collection("Engine")]
 public class SStartTests
 {
-    const string BootScene = "Launch";
-
     [Fact]
     public void SStartReachesTheLobbyAsTouristAndStoresTheToken()
     {
@@ -83,7 +80,7 @@ public class SStartTests
         }
     }
 
-    /// <summary>A new run of the program: fresh singletons and engine, the phone pointing at the server, the boot scene loaded.</summary>
+    /// <summary>A new run of the program: fresh singletons and engine, the host's scenes and phone on this server, the boot scene loaded.</summary>
     static void Boot(GameServer.Server server, string dataFolder)
     {
         foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
@@ -96,10 +93,8 @@ public class SStartTests
         GameFramework.IsDown = false;
         Engine.Reset();
         Engine.DataFolder = dataFolder;
-        Phone.ServerUrl = server.BaseUrl;
-        Phone.Install();
-        Engine.RegisterScene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
-        Engine.LoadFirstScene(BootScene);
+        Host.Setup(server);
+        Engine.LoadFirstScene(Host.BootScene);
     }
 
     /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>

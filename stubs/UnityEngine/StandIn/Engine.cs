@@ -111,10 +111,14 @@ namespace UnityEngine.StandIn
         public static void Tick() => RunFrame(FrameTime);
         public static void Tick(float dt) => RunFrame(dt);
 
+        /// <summary>Real milliseconds each frame of RunFor takes, as a player's frame does, so that work on other
+        /// threads (web requests) moves on between frames.</summary>
+        public static int FrameSleepMs = 2;
+
         public static void RunFor(float seconds)
         {
             float end = Time.unscaledTime + seconds - FrameTime * 0.5f;
-            do Tick(); while (Time.unscaledTime < end);
+            do { Tick(); System.Threading.Thread.Sleep(FrameSleepMs); } while (Time.unscaledTime < end);
         }
 
         public static void SetFocus(bool focus) => Broadcast("OnApplicationFocus", false, focus);
