@@ -22,6 +22,8 @@ public static class Host
         string url = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
         if (server == null && string.IsNullOrEmpty(url))
         {
+            // The accounts outlive the run beside the app's own data, so a second run can refresh its token.
+            GameServer.Accounts.StateFile ??= System.IO.Path.Combine(Engine.DataFolder, "server-accounts.json");
             server = new GameServer.Server();
             server.Start();
         }

@@ -1,7 +1,9 @@
 // Stand-in for the game server: accounts, tokens, SMS captchas, sign-in (tourist, phone, WeChat, QQ) and binding.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace GameServer
@@ -27,6 +29,22 @@ namespace GameServer
         readonly HashSet<string> m_usedWeChatCodes = new HashSet<string>();
         readonly Random m_random = new Random();
 
+        /// <summary>File the accounts are kept in between runs (env GAME_SERVER_STATE); none: in memory only.</summary>
+        public static string StateFile = Environment.GetEnvironmentVariable("GAME_SERVER_STATE");
+        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true };
+
+        public Accounts()
+        {
+            if (string.IsNullOrEmpty(StateFile) || !File.Exists(StateFile))
+                return;
+            foreach (Account account in JsonSerializer.Deserialize<List<Account>>(File.ReadAllText(StateFile), s_json))
+            {
+                m_accounts.Add(account);
+                if (account.RefreshToken != null)
+                    m_refreshTokens[account.RefreshToken] = account;
+            }
+        }
+
         public IReadOnlyList<Account> All => m_accounts;
 
         public Account ByToken(string token) => token != null && m_tokens.TryGetValue(token, out Account a) ? a : null;
@@ -37,6 +55,14 @@ namespace GameServer
         public string CaptchaFor(string mobile) => mobile != null && m_captchas.TryGetValue(mobile, out string code) ? code : null;
 
         public Reply Handle(Request r)
+        {
+            Reply reply = Route(r);
+            if (reply != null && !string.IsNullOrEmpty(StateFile))
+                File.WriteAllText(StateFile, JsonSerializer.Serialize(m_accounts, s_json));
+            return reply;
+        }
+
+        Reply Route(Request r)
         {
             switch (r.Path)
             {
