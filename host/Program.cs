@@ -1,5 +1,5 @@
 // The host example: the Unity player's part around the game. Loads the first scene named on the command line, runs
-// frames at a fixed step of game time and reads commands from standard input (wait S, tap NAME, drag NAME TARGET,
+// frames at a fixed step of game time and reads commands from standard input (wait S, tap NAME, drag NAME TARGET...,
 // key KEY, type NAME TEXT, say TEXT, pick VALUE, screen, quit). Scene roots, the server stand-in and the phone
 // stand-in are set up in Host.Setup, which the tests call too.
 using System;
@@ -104,7 +104,7 @@ public static class Host
         {
             case "wait": Engine.RunFor(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
             case "tap": Engine.Tap(rest); break;
-            case "drag": Engine.Drag(two[0], two.Length > 1 ? two[1] : ""); break;
+            case "drag": Engine.Drag(two[0], two.Length > 1 ? two[1].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new[] { "" }); break;
             case "key": Engine.Key(Enum.Parse<KeyCode>(rest, true)); break;
             case "type": Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
             case "say": Phone.Say(rest); break;

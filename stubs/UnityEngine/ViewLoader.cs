@@ -87,6 +87,7 @@ namespace UnityEngine
             }
             if (file != null && (kind == typeof(TextAsset) || kind == typeof(Object)))
                 return new TextAsset(File.ReadAllBytes(file)) { name = name };
+            if (kind == typeof(GameObject)) Debug.Log("[engine] placeholder: " + path);
             if (kind == typeof(Object) || kind == typeof(GameObject)) return new GameObject(name, false) { m_Placeholder = true };
             if (kind == typeof(TextAsset)) return new TextAsset("") { name = name };
             if (kind.IsAbstract || !typeof(Object).IsAssignableFrom(kind)) return null;

@@ -16,6 +16,8 @@
 //                                                   touch state at its screen point, Physics.Raycast hits it
 //   Engine.Drag(name, targetName, steps = 5)        press, begin drag, drag frames moving the pointer to the target's
 //                                                   screen point, end drag, drop on the target; moves nothing itself
+//   Engine.Drag(name, targets, steps = 5)           the same over each target in turn, dropped on the last; each
+//                                                   target reached gets pointer-enter, and pointer-exit when left
 //   Engine.Key(KeyCode key)                         the key is down for one frame
 //   Engine.SetInputText(name, text)                 sets InputField.text (onValueChanged) and ends the edit (onEndEdit)
 //   Engine.SetFocus(bool)                           sends OnApplicationFocus(bool)
@@ -189,33 +191,58 @@ namespace UnityEngine.StandIn
             PointerHits.Clear();
         }
 
-        public static void Drag(string name, string targetName, int steps = 5)
+        public static void Drag(string name, string targetName, int steps = 5) => Drag(name, new[] { targetName }, steps);
+
+        /// <summary>A drag from name over each of the targets in turn, dropped on the last: the object the pointer
+        /// reaches gets pointer-enter (and the ray hits it), the one it leaves pointer-exit.</summary>
+        public static void Drag(string name, string[] targets, int steps = 5)
         {
-            GameObject go = FindOrThrow(name), dest = FindOrThrow(targetName);
-            Vector2 from = ScreenPointOf(go), to = ScreenPointOf(dest);
+            GameObject go = FindOrThrow(name), dest = null;
+            Vector2 from = ScreenPointOf(go);
             PointerEventData data = Press(go, from);
-            for (int i = 1; i <= steps; i++)
+            bool begun = false;
+            foreach (string targetName in targets)
             {
-                Vector2 p = from + (to - from) * ((float)i / steps);
-                int step = i;
-                Input.SetPointer(p, TouchPhase.Moved);
-                if (i == steps) PointerHits.Add(dest);
-                s_FrameInput = () =>
+                GameObject over = dest;
+                dest = FindOrThrow(targetName);
+                Vector2 start = data.position, to = ScreenPointOf(dest);
+                for (int i = 1; i <= steps; i++)
                 {
-                    data.delta = p - data.position;
-                    data.position = p;
-                    if (step == 1)
+                    Vector2 p = start + (to - start) * ((float)i / steps);
+                    bool arrive = i == steps, first = !begun, leave = i == 1 && over != null;
+                    begun = true;
+                    GameObject reached = dest;
+                    Input.SetPointer(p, TouchPhase.Moved);
+                    if (leave) PointerHits.Remove(over);
+                    if (arrive) PointerHits.Add(dest);
+                    s_FrameInput = () =>
                     {
-                        data.pointerDrag = HandlerObject<IDragHandler>(go);
-                        data.dragging = true;
-                        data.eligibleForClick = false;
-                        Execute<IBeginDragHandler>(data.pointerDrag, h => h.OnBeginDrag(data));
-                    }
-                    Execute<IDragHandler>(data.pointerDrag, h => h.OnDrag(data));
-                };
-                Tick();
+                        data.delta = p - data.position;
+                        data.position = p;
+                        if (first)
+                        {
+                            data.pointerDrag = HandlerObject<IDragHandler>(go);
+                            data.dragging = true;
+                            data.eligibleForClick = false;
+                            Execute<IBeginDragHandler>(data.pointerDrag, h => h.OnBeginDrag(data));
+                        }
+                        if (leave)
+                        {
+                            Dispatch<IPointerExitHandler>(over, h => h.OnPointerExit(data));
+                            data.pointerEnter = null;
+                        }
+                        Execute<IDragHandler>(data.pointerDrag, h => h.OnDrag(data));
+                        if (arrive)
+                        {
+                            data.pointerEnter = reached;
+                            data.pointerCurrentRaycast = new RaycastResult { gameObject = reached };
+                            Dispatch<IPointerEnterHandler>(reached, h => h.OnPointerEnter(data));
+                        }
+                    };
+                    Tick();
+                }
             }
-            Input.SetPointer(to, TouchPhase.Ended);
+            Input.SetPointer(data.position, TouchPhase.Ended);
             s_FrameInput = () =>
             {
                 data.pointerCurrentRaycast = new RaycastResult { gameObject = dest };
