@@ -119,6 +119,7 @@ public class LobbyState : BaseState
 	{
         base.OnStateLeave();
         Singleton<SDKManager>.GetInstance().UmengFinishLevel("WisdomStarStayTime");
+        Singleton<LobbySystem>.GetInstance().CloseLobbyView();
         Singleton<EventRouter>.GetInstance().RemoveEventHandler<bool>("REFRESH_SERVER_TOKEN_FINISH", RefreshServerTokenFinish);
         Singleton<EventRouter>.GetInstance().RemoveEventHandler("LOBBYSTATE_REQUESTINIT", RestLogin);
     }

@@ -750,7 +750,7 @@ public class LobbySystem : Singleton<LobbySystem>
                 int squeence = -1;
                 squeence = Singleton<TimerManager>.instance.AddTimer(100, -1, (e) =>
                 {
-                    Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_RedHatUI_Update, ex);
+                    Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_HareTortoiseUI_Update, ex);
                     if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize)
                     {
                         Singleton<TimerManager>.instance.RemoveTimer(squeence);

@@ -81,7 +81,7 @@ public class SStartTests
     }
 
     /// <summary>A new run of the program: fresh singletons and engine, the host's scenes and phone on this server, the boot scene loaded.</summary>
-    static void Boot(GameServer.Server server, string dataFolder)
+    internal static void Boot(GameServer.Server server, string dataFolder)
     {
         foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
         {
@@ -98,7 +98,7 @@ public class SStartTests
     }
 
     /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done)
+    internal static void RunUntil(Func<bool> done)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())
@@ -109,7 +109,7 @@ public class SStartTests
         }
     }
 
-    static bool Requested(GameServer.Server server, string request)
+    internal static bool Requested(GameServer.Server server, string request)
     {
         return server.Requests.ToArray().Contains(request);
     }

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+// Job 13: a story button first downloads the story's package (HTTP with Range resume into the cache), showing the
+// progress on its own button; the next tap enters the story with the lobby closed, and leaving it opens the lobby again.
+[Collection("Engine")]
+public class StoryDownloadTests
+{
+    [Fact]
+    public void FirstTapDownloadsWithProgressNextTapEntersAndLeavingReopensTheLobby()
+    {
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        string data = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            List<float> hareProgress = new List<float>();
+            Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.Lobby_HareTortoiseUI_Update, e =>
+                hareProgress.Add((float)e.eventParams.versionUpdateInfo.currentdownloadSize / e.eventParams.versionUpdateInfo.downloadTotalSize));
+            Assert.False(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.HARETORTOISE));
+
+            Engine.Tap("Button_HareTortoise");
+            SStartTests.RunUntil(() => hareProgress.Count > 0 && hareProgress[hareProgress.Count - 1] == 1f);
+            Assert.True(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.HARETORTOISE));
+            Assert.Equal(1f, Engine.Find("LobbyUIForm").GetComponent<UIFormScript>().formWidgets[16].GetComponent<Image>().fillAmount);
+            Assert.True(SStartTests.Requested(server, "GET /files/HareTortoise/HareTortoise.zip"));
+            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "HareTortoise", "manifest.json")));
+
+            Engine.Tap("Button_HareTortoise");
+            SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "HareToroiseState");
+            Assert.Null(Engine.Find("LobbyUIForm"));
+
+            HareTortoiseSceneMgr.GetInstance().OnQuit();
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
+        }
+        finally
+        {
+            server.Stop();
+            Engine.Reset();
+            Engine.DataFolder = null;
+            Directory.Delete(data, true);
+        }
+    }
+
+    [Fact]
+    public void AnInterruptedDownloadResumesFromTheBytesItHas()
+    {
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        string data = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            byte[] package = new HttpClient().GetByteArrayAsync(server.BaseUrl + "/files/RedHat/RedHat.zip").Result;
+            string cached = Path.Combine(data, "persistent", "CacheResources", "RedHat", "RedHat.zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(cached));
+            File.WriteAllBytes(cached, package[..100]);
+            Engine.DataFolder = data;
+            PlayerPrefs.SetString("AssetVersion_REDHAT", GameServer.Files.Version);
+            PlayerPrefs.Save();
+
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            Engine.Tap("Button_Hat");
+            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
+
+            Assert.Equal(package, File.ReadAllBytes(cached));
+            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
+        }
+        finally
+        {
+            server.Stop();
+            Engine.Reset();
+            Engine.DataFolder = null;
+            Directory.Delete(data, true);
+        }
+    }
+}
