@@ -42,6 +42,11 @@ public static class Host
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
         foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
             Scene(name, () => { });
+        // The plug-ins' sample scenes: the Umeng demo and the glasses-free 3-D example (on the camera it drives).
+        Scene("UmengDemo", () => new GameObject("Entry").AddComponent<Entry>());
+        Scene("AnalyticsEntry", () => new GameObject("AnalyticsEntry").AddComponent<AnalyticsEntry>());
+        Scene("Dplus", () => new GameObject("Dplus").AddComponent<Dplus>());
+        Scene("CAC_Example", () => Camera.main.gameObject.AddComponent<CAC_ExampleTest>());
         return server;
     }
 

@@ -10,7 +10,10 @@ namespace UnityEngine.UI
         [SerializeField] Material m_Material;
 
         public virtual Color color { get => m_Color; set => m_Color = value; }
-        public virtual Material material { get => m_Material; set => m_Material = value; }
+        static Material s_DefaultMaterial;
+
+        /// <summary>With none set, the shared default UI material, as in Unity.</summary>
+        public virtual Material material { get => m_Material != null ? m_Material : s_DefaultMaterial ??= new Material(); set => m_Material = value; }
         public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => transform as RectTransform;
         public Canvas canvas => GetComponentInParent<Canvas>();
