@@ -11,10 +11,11 @@ namespace GameServer
 {
     public class Dialogue
     {
-        // Action ids the answers name in "animation" (action_info rows): speak a text, play audio, dance, eat.
+        // Action ids the answers name in "animation" (action_info rows): speak a text, play audio, dance, perform, eat.
         public const int SpeakAction = 10;
         public const int SingAction = 11;
         public const int DanceAction = 20;
+        public const int PerformAction = 23;
         public const int EatAction = 27;
 
         public static readonly string[] Songs = { "小螺号", "两只老虎", "小星星" };
@@ -69,6 +70,8 @@ namespace GameServer
                 return Audio("song", Songs, text);
             if (text.Contains("跳舞") || text.Contains("跳个舞"))
                 return Answer(1, new JsonObject { ["groupType"] = 1, ["resultType"] = "animation", ["animation"] = DanceAction, ["values"] = new JsonObject { ["text"] = "看我跳舞！" } });
+            if (text.Contains("表演"))
+                return Answer(1, new JsonObject { ["groupType"] = 1, ["resultType"] = "animation", ["animation"] = PerformAction, ["values"] = new JsonObject { ["text"] = "看我表演！" } });
             return Text(Talk(text, name));
         }
 
