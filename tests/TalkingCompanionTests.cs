@@ -126,13 +126,7 @@ public class TalkingCompanionTests
         string data = Path.Combine(Path.GetTempPath(), "talk-" + Guid.NewGuid().ToString("N"));
         try
         {
-            foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-            {
-                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-                {
-                    type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                }
-            }
+            ClearSingletons();
             GameFramework.IsDown = false;
             Engine.Reset();
             Engine.DataFolder = data;
@@ -147,6 +141,19 @@ public class TalkingCompanionTests
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
+            // The hero's listeners on the event router would outlive the run.
+            ClearSingletons();
+        }
+    }
+
+    static void ClearSingletons()
+    {
+        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
+        {
+            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+            {
+                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
         }
     }
 
