@@ -83,6 +83,17 @@ public class SStartTests
     /// <summary>A new run of the program: fresh singletons and engine, the host's scenes and phone on this server, the boot scene loaded.</summary>
     internal static void Boot(GameServer.Server server, string dataFolder)
     {
+        ClearSingletons();
+        GameFramework.IsDown = false;
+        Engine.Reset();
+        Engine.DataFolder = dataFolder;
+        Host.Setup(server);
+        Engine.LoadFirstScene(Host.BootScene);
+    }
+
+    /// <summary>Drops the S layer's singletons (and the listeners they hold) so the next run starts fresh.</summary>
+    internal static void ClearSingletons()
+    {
         foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
         {
             if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
@@ -90,11 +101,6 @@ public class SStartTests
                 type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }
         }
-        GameFramework.IsDown = false;
-        Engine.Reset();
-        Engine.DataFolder = dataFolder;
-        Host.Setup(server);
-        Engine.LoadFirstScene(Host.BootScene);
     }
 
     /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
@@ -103,7 +109,7 @@ public class SStartTests
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())
         {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
             Engine.Tick();
             Thread.Sleep(2);
         }

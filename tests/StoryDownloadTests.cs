@@ -48,6 +48,7 @@ public class StoryDownloadTests
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
+            SStartTests.ClearSingletons();
         }
     }
 
@@ -81,6 +82,7 @@ public class StoryDownloadTests
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
+            SStartTests.ClearSingletons();
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -20,12 +17,12 @@ public class TalkingCompanionTests
         Run(server =>
         {
             Phone.Say("你好");
-            RunUntil(() => Phone.Calls.Contains("SendAIStartSpeak 你好呀，小朋友！"));
+            SStartTests.RunUntil(() => Phone.Calls.Contains("SendAIStartSpeak 你好呀，小朋友！"));
             Assert.Equal("SpeakActorState", Hero().behaviorAction.m_Action.actionState);
             Assert.Equal("text", Hero().behaviorAction.m_Action.actionType);
 
             // The end of speech runs the next order; past the last one the hero is idle and listens.
-            RunUntil(() => Hero().behaviorAction.m_Action.actionID == 50);
+            SStartTests.RunUntil(() => Hero().behaviorAction.m_Action.actionID == 50);
             Assert.True(Phone.Listening);
         });
     }
@@ -36,7 +33,7 @@ public class TalkingCompanionTests
         Run(server =>
         {
             Phone.Say("唱首儿歌");
-            RunUntil(() => Engine.Find("RadioControlUIForm") != null);
+            SStartTests.RunUntil(() => Engine.Find("RadioControlUIForm") != null);
             Assert.Equal("SingActorState", Hero().behaviorAction.m_Action.actionState);
             Assert.EndsWith("/audio/song1.wav", Phone.PlayingUrl);
             // Play shows while the song plays; first of three songs: no Back, a Next.
@@ -63,7 +60,7 @@ public class TalkingCompanionTests
             Assert.Null(Engine.Find("RadioControlUIForm"));
             Assert.Null(Phone.PlayingUrl);
             Assert.Equal(50, Hero().behaviorAction.m_Action.actionID);
-            RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 1033));
+            SStartTests.RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 1033));
         });
     }
 
@@ -73,9 +70,9 @@ public class TalkingCompanionTests
         Run(server =>
         {
             Phone.Say("唱首儿歌");
-            RunUntil(() => Phone.PlayingUrl != null && Phone.PlayingUrl.EndsWith("/audio/song2.wav"));
+            SStartTests.RunUntil(() => Phone.PlayingUrl != null && Phone.PlayingUrl.EndsWith("/audio/song2.wav"));
             Assert.NotNull(Engine.Find("RadioControlUIForm"));
-            RunUntil(() => Hero().behaviorAction.m_Action.actionID == 50);
+            SStartTests.RunUntil(() => Hero().behaviorAction.m_Action.actionID == 50);
             Assert.Null(Engine.Find("RadioControlUIForm"));
             Assert.Contains(Phone.Calls, c => c.EndsWith("/audio/song3.wav"));
         });
@@ -90,9 +87,9 @@ public class TalkingCompanionTests
         {
             Run(server =>
             {
-                RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak") && c.Contains("你还在吗")));
-                RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 3001));
-                RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak 刚才我做了动作10")));
+                SStartTests.RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak") && c.Contains("你还在吗")));
+                SStartTests.RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 3001));
+                SStartTests.RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak 刚才我做了动作10")));
             });
         }
         finally
@@ -126,13 +123,8 @@ public class TalkingCompanionTests
         string data = Path.Combine(Path.GetTempPath(), "talk-" + Guid.NewGuid().ToString("N"));
         try
         {
-            ClearSingletons();
-            GameFramework.IsDown = false;
-            Engine.Reset();
-            Engine.DataFolder = data;
-            Host.Setup(server);
-            Engine.LoadFirstScene(Host.BootScene);
-            RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak")) && Phone.Speaking == null && Phone.Listening);
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak")) && Phone.Speaking == null && Phone.Listening);
             body(server);
         }
         finally
@@ -142,30 +134,7 @@ public class TalkingCompanionTests
             Engine.DataFolder = null;
             Directory.Delete(data, true);
             // The hero's listeners on the event router would outlive the run.
-            ClearSingletons();
-        }
-    }
-
-    static void ClearSingletons()
-    {
-        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-        {
-            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-            {
-                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            }
-        }
-    }
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
+            SStartTests.ClearSingletons();
         }
     }
 }
