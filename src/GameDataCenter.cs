@@ -89,7 +89,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
    
    
     // 唱儿歌还是表演舞蹈随机一下
-   public bool m_isSingOrDance = true;
+   public bool m_isSingOrDance = false;
 
     // 闲置状态注册计时事件
     public int m_notOperateTime;
@@ -1047,9 +1047,6 @@ public class GameDataCenter : Singleton<GameDataCenter>
                 {
                     Debug.LogError("______________   :" + jsonData["data"]["account"]["nickname"].ToString());
                     m_PhoneUseInfo.nickname = jsonData["data"]["account"]["nickname"].ToString();
-                    // The nickname from a phone sign-in is also written to m_useWeChat, the same
-                    // field the WeChat sign-in uses for its nickname.
-                    m_useWeChat = jsonData["data"]["account"]["nickname"].ToString();
                 }
                 if (jsonData["data"]["account"].Contains("mobile"))
                 {
@@ -1085,6 +1082,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
                 // an existing WeChat entry survives a phone-only sign-in.
                 if (!string.IsNullOrEmpty(m_PhoneUseInfo.wechatUid))
                 {
+                    m_useWeChat = m_PhoneUseInfo.nickname;
                     PlayerPrefs.SetString("WeChatUid", m_PhoneUseInfo.wechatUid);
                     PlayerPrefs.SetString("WeChatnickName", m_PhoneUseInfo.nickname);
                 }
