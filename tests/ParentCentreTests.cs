@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -53,17 +50,17 @@ public class ParentCentreTests
             OpenParentCentre();
             Engine.Tap("Toggle_AccountManager");
             Engine.Tap(Account + "Login/Button_WeChat");
-            RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg/WeChat_Image") != null);
+            SStartTests.RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg/WeChat_Image") != null);
             Assert.Equal("微信wx_parent", TextOf(Account + "AlreadyIn_Image_Bg/WeChat_Image/Text"));
 
             Engine.Tap(Account + "AlreadyIn_Image_Bg/RelevancePhoneButton");
             Engine.SetInputText(Account + "AlreadyIn_Image_Bg/BindIngPhonePanel/InputField_Phone", "13900005678");
             Engine.Tap(Account + "AlreadyIn_Image_Bg/BindIngPhonePanel/Button_GetCode");
-            RunUntil(() => server.Accounts.CaptchaFor("13900005678") != null);
+            SStartTests.RunUntil(() => server.Accounts.CaptchaFor("13900005678") != null);
             Assert.Contains("POST /api/captchas", server.Requests.ToArray());
             Engine.SetInputText(Account + "AlreadyIn_Image_Bg/BindIngPhonePanel/InputField_VerificationCode", server.Accounts.CaptchaFor("13900005678"));
             Engine.Tap(Account + "AlreadyIn_Image_Bg/BindIngPhonePanel/Button_Binding");
-            RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg/PhoneNum_Image_Bg") != null);
+            SStartTests.RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg/PhoneNum_Image_Bg") != null);
 
             Assert.Equal("13900005678", TextOf(Account + "AlreadyIn_Image_Bg/PhoneNum_Image_Bg/Text"));
             Assert.Null(Engine.Find(Account + "AlreadyIn_Image_Bg/BindIngPhonePanel"));
@@ -85,9 +82,9 @@ public class ParentCentreTests
             Engine.Tap(Baby + "SexPanel/CompleteButton");
             Phone.Pick("2019-05-20");
             Engine.Tap(Baby + "Age/Button_Age");
-            RunUntil(() => TextOf(Baby + "Age/AgeText") == "2019-05-20");
+            SStartTests.RunUntil(() => TextOf(Baby + "Age/AgeText") == "2019-05-20");
             Engine.Tap(Baby + "Button_Save");
-            RunUntil(() => Engine.Find(Baby + "Button_Modification") != null);
+            SStartTests.RunUntil(() => Engine.Find(Baby + "Button_Modification") != null);
 
             GameServer.Babies.Baby saved = server.Babies.All.Single();
             Assert.Equal(("小明", 2, "2019-05-20"), (saved.Name, saved.Sex, saved.Birth));
@@ -101,7 +98,7 @@ public class ParentCentreTests
 
             Engine.SetInputText(Baby + "Name/InputField_Name", "小红");
             Engine.Tap(Baby + "Button_Modification");
-            RunUntil(() => TextOf(Baby + "Panel/TitleImage/Text") == "修改成功");
+            SStartTests.RunUntil(() => TextOf(Baby + "Panel/TitleImage/Text") == "修改成功");
             Assert.Contains("PUT /api/babies", server.Requests.ToArray());
             Assert.Equal("小红", server.Babies.All.Single().Name);
         });
@@ -122,7 +119,7 @@ public class ParentCentreTests
                 Engine.Tap("ShareUIForm/" + button);
 
             Assert.Equal(new[] { "SendShare 1 QQ", "SendShare 2 QQ zone", "SendShare 3 WeChat", "SendShare 4 WeChat moments" }, Phone.Shares.ToArray());
-            RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 1017));
+            SStartTests.RunUntil(() => server.UseEvents.ToArray().Any(e => (int)e["eventCode"] == 1017));
 
             Engine.Tap("Toggle_RelationUs");
             Assert.NotNull(Engine.Find("EamilUsUIForm"));
@@ -139,7 +136,7 @@ public class ParentCentreTests
             Engine.Tap("Toggle_AccountManager");
             Engine.SetInputText(Account + "Login/InputField_Phone", "138abc");
             Engine.Tap(Account + "Login/Button_GetCode");
-            RunUntil(() => Engine.Find(Account + "Panel") != null);
+            SStartTests.RunUntil(() => Engine.Find(Account + "Panel") != null);
             Assert.Equal("发送失败", TextOf(Account + "Panel/TitleImage/Text"));
             Assert.Null(server.Accounts.CaptchaFor("138abc"));
             Assert.Equal("获取验证码", TextOf(Account + "Login/Button_GetCode/Text"));
@@ -147,11 +144,11 @@ public class ParentCentreTests
 
             Engine.SetInputText(Account + "Login/InputField_Phone", "13800001234");
             Engine.Tap(Account + "Login/Button_GetCode");
-            RunUntil(() => server.Accounts.CaptchaFor("13800001234") != null);
+            SStartTests.RunUntil(() => server.Accounts.CaptchaFor("13800001234") != null);
             string wrong = server.Accounts.CaptchaFor("13800001234") == "1111" ? "2222" : "1111";
             Engine.SetInputText(Account + "Login/InputField_VerificationCode", wrong);
             Engine.Tap(Account + "Login/Button_Login");
-            RunUntil(() => TextOf(Account + "Panel/TitleImage/Text") == "验证码失效，请重新获取");
+            SStartTests.RunUntil(() => TextOf(Account + "Panel/TitleImage/Text") == "验证码失效，请重新获取");
             Assert.Null(Engine.Find(Account + "AlreadyIn_Image_Bg"));
             Assert.DoesNotContain(server.Accounts.All, a => a.Mobile != "");
         });
@@ -189,14 +186,14 @@ public class ParentCentreTests
         Engine.Tap("Toggle_AccountManager");
         Engine.SetInputText(Account + "Login/InputField_Phone", mobile);
         Engine.Tap(Account + "Login/Button_GetCode");
-        RunUntil(() => server.Accounts.CaptchaFor(mobile) != null);
+        SStartTests.RunUntil(() => server.Accounts.CaptchaFor(mobile) != null);
         Engine.SetInputText(Account + "Login/InputField_VerificationCode", server.Accounts.CaptchaFor(mobile));
         BabyInfo before = GameDataCenter.GetInstance().m_BabyInfo;
         Engine.Tap(Account + "Login/Button_Login");
-        RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg") != null);
+        SStartTests.RunUntil(() => Engine.Find(Account + "AlreadyIn_Image_Bg") != null);
         // The sign-in asks for the account's baby again; its answer refills the baby file.
-        RunUntil(() => GameDataCenter.GetInstance().m_BabyInfo != before);
-        RunUntil(() => Engine.Find(Account + "Panel") != null);
+        SStartTests.RunUntil(() => GameDataCenter.GetInstance().m_BabyInfo != before);
+        SStartTests.RunUntil(() => Engine.Find(Account + "Panel") != null);
         Engine.Tap(Account + "Panel/TitleImage/Button");
     }
 
@@ -220,19 +217,8 @@ public class ParentCentreTests
         string data = Path.Combine(Path.GetTempPath(), "parent-" + Guid.NewGuid().ToString("N"));
         try
         {
-            foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-            {
-                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-                {
-                    type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                }
-            }
-            GameFramework.IsDown = false;
-            Engine.Reset();
-            Engine.DataFolder = data;
-            Host.Setup(server);
-            Engine.LoadFirstScene(Host.BootScene);
-            RunUntil(() => Engine.Find("LobbyUIForm") != null && server.Requests.ToArray().Contains("POST /api/toursignin"));
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null && server.Requests.ToArray().Contains("POST /api/toursignin"));
             test(server);
             Assert.Empty(Engine.Exceptions);
         }
@@ -242,18 +228,7 @@ public class ParentCentreTests
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
-        }
-    }
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
+            SStartTests.ClearSingletons();
         }
     }
 }
