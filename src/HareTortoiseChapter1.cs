@@ -116,12 +116,14 @@ public class HareTortoiseChapter1 : HomeChapter
         if (totalMap.ContainsKey(m_cachePage))
         {
             // This walks back to front, so if a Reverse callback removes its item at once, the
-            // earlier indices stay valid.
-            for (int i = totalMap[m_cachePage].Count - 1; i >= 0; i--)
+            // earlier indices stay valid. The callbacks hold the old page's list, as its map entry
+            // is removed before they run.
+            List<SpriteItem> cachePageItems = totalMap[m_cachePage];
+            for (int i = cachePageItems.Count - 1; i >= 0; i--)
             {
-                totalMap[m_cachePage][i].Reverse((SpriteItem e) =>
+                cachePageItems[i].Reverse((SpriteItem e) =>
                     {
-                        totalMap[m_cachePage].Remove(e);
+                        cachePageItems.Remove(e);
                         Singleton<GameObjectPool>.GetInstance().RecycleGameObject(e.gameObject);
                     }
                 );
