@@ -45,10 +45,6 @@ public class ChapterSystem : Singleton<ChapterSystem>
         // Each listener added here is paired with a RemoveUIEventListener in UnInit. Keep the two
         // lists matched when adding or removing events, or a handler stays attached to a torn-down
         // system.
-        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Back, OnCommon_Back);
-        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Pre, OnCommon_Pre);
-        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Next, OnCommon_Next);
-        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Menu, OnCommon_Menu);
     
         Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.Chapter2_Back, OnUIBack);
         Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.Chapter2_CatEye, OnCatEye);
@@ -74,10 +70,6 @@ public class ChapterSystem : Singleton<ChapterSystem>
     {
         base.UnInit();
 
-        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Back, OnCommon_Back);
-        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Pre, OnCommon_Pre);
-        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Next, OnCommon_Next);
-        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Menu, OnCommon_Menu);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CatEye, OnCatEye);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CallParent, OnCallParent);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CallPolice, OnCallPolice);
@@ -105,6 +97,10 @@ public class ChapterSystem : Singleton<ChapterSystem>
 
     public void CloseCommonView()
     {
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Back, OnCommon_Back);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Pre, OnCommon_Pre);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Next, OnCommon_Next);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.ChapterCommon_Menu, OnCommon_Menu);
         if (mCommView != null) {
             mCommView.Close();
         }
@@ -121,6 +117,12 @@ public class ChapterSystem : Singleton<ChapterSystem>
             mCommView = new ChapterCommonView();
         }
         mCommView.Open();
+        // The ChapterCommon ids are shared with the hare-and-tortoise suspend panel, so they are
+        // heard only while this view is open; CloseCommonView removes them.
+        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Back, OnCommon_Back);
+        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Pre, OnCommon_Pre);
+        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Next, OnCommon_Next);
+        Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.ChapterCommon_Menu, OnCommon_Menu);
         // At chapter 1 or below there is no previous chapter, so the left arrow is hidden. At 11
         // or above there is no next one, so the right arrow is hidden. Any id in between, such as
         // 5, shows both arrows.
@@ -163,6 +165,7 @@ public class ChapterSystem : Singleton<ChapterSystem>
     private void OnCommon_Back(UIEvent uiEvent)
     {
         EventChaterZhuiHuiXing();
+        CloseCommonView();
         MonoSingleton<HomeSafeSceneMgr>.GetInstance().GotoZhiHuiXing();
     }
 

@@ -1,0 +1,206 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+// The hare-and-tortoise story from the S start: the lobby button (download, then enter) → HareToroiseState →
+// PanelStart → PanelMenu → chapters through HareTortoiseSceneMgr, with PanelSuspend during a chapter.
+[Collection("Engine")]
+public class HareTortoiseStoryTests : IDisposable
+{
+    private readonly GameServer.Server m_server = new GameServer.Server(0);
+    private readonly string m_data = Path.Combine(Path.GetTempPath(), "hare-" + Guid.NewGuid().ToString("N"));
+
+    public HareTortoiseStoryTests()
+    {
+        m_server.Start();
+        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
+        {
+            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+            {
+                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+        }
+        GameFramework.IsDown = false;
+        Engine.Reset();
+        Engine.DataFolder = m_data;
+        Host.Setup(m_server);
+        Engine.LoadFirstScene(Host.BootScene);
+    }
+
+    public void Dispose()
+    {
+        m_server.Stop();
+        Engine.Reset();
+        Engine.DataFolder = null;
+        Directory.Delete(m_data, true);
+    }
+
+    [Fact]
+    public void StoryOpensFromTheLobbyAndTheMenuLoadsAChapter()
+    {
+        EnterStory();
+        Assert.Equal("HareToroiseState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
+        Assert.Null(Engine.Find("PanelStart/Button_Menu"));
+
+        Engine.Tap("PanelStart/Button_Start");
+        RunUntil(() => Engine.Find("PanelMenu") != null);
+        Assert.Null(Engine.Find("PanelStart"));
+
+        Engine.Tap("PanelMenu/Chapter4");
+        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        Assert.Null(Engine.Find("PanelMenu"));
+        Assert.Equal(4, HareTortoiseSceneMgr.GetInstance().ChapterID);
+        Assert.IsType<HareTortoiseChapter4>(HareTortoiseSceneMgr.GetInstance().hareTortoiseChapter);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void ChapterOneTheRadioThenALegThenOnlyTheRightShellFitsTheTortoise()
+    {
+        OpenChapter(1);
+        Engine.RunFor(2.5f);
+        Engine.Tap("lianxiang(Clone)");
+        Engine.RunFor(4f);
+        Assert.Null(Engine.Find("lianxiang(Clone)"));
+        Assert.Null(Engine.Find("wugui(Clone)"));
+
+        Engine.Tap("tuzi(Clone)/Right2");
+        RunUntil(() => Engine.Find("PanelInteraction") != null);
+
+        Engine.Drag("PanelInteraction/Ke1", "gugui_1(Clone)");
+        Assert.NotNull(Engine.Find("gugui_1(Clone)"));
+        Assert.NotNull(Engine.Find("PanelInteraction"));
+
+        Engine.Drag("PanelInteraction/Ke3", "gugui_1(Clone)");
+        Engine.Tick();
+        Assert.Null(Engine.Find("gugui_1(Clone)"));
+        Assert.NotNull(Engine.Find("wugui(Clone)"));
+        Assert.Null(Engine.Find("PanelInteraction"));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void ChapterTwoFridayIsYesterdayAndTheStepsTakeTheApplesInOrder()
+    {
+        OpenChapter(2);
+        RunUntil(() => Engine.Find("PanelWin2") != null);
+        Engine.Tap("PanelWin2/Button_Saturday");
+        Assert.NotNull(Engine.Find("PanelWin2"));
+
+        Engine.Tap("PanelWin2/Button_Friday");
+        Assert.Null(Engine.Find("PanelWin2"));
+        Engine.RunFor(2.5f);
+        Engine.Tap("PanelWin3/Button_Two");
+        Assert.Equal(6, HomeSprites("apple(Clone)"));
+
+        Engine.Tap("PanelWin3/Button_One");
+        Engine.Tap("PanelWin3/Button_Two");
+        Engine.Tap("PanelWin3/Button_Three");
+        Engine.RunFor(2f);
+        Assert.Equal("3-3=0", Engine.Find("PanelWin3/Text_Formula").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(0, HomeSprites("apple(Clone)"));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void ChapterThreeTracesOnlyFromThePointBeforeAndThenSwapsThePicture()
+    {
+        OpenChapter(3);
+        Engine.Tap("niu(Clone)");
+        Assert.NotNull(Engine.Find("PanelWin1/Image_Before"));
+
+        Engine.Drag("PanelWin1/Point0", "PanelWin1/Point2");
+        Engine.RunFor(1.2f);
+        Assert.Null(Engine.Find("PanelWin1/Image_After"));
+
+        Engine.Drag("PanelWin1/Point0", "PanelWin1/Point1");
+        Engine.RunFor(1.2f);
+        Assert.NotNull(Engine.Find("PanelWin1/Image_After"));
+        Engine.RunFor(2f);
+        Assert.Null(Engine.Find("PanelWin1"));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void SuspendPanelStepsBackAChapterReturnsToTheMenuAndLeavesForTheLobby()
+    {
+        OpenChapter(11);
+        Engine.Tap("PanelSuspend/Button_Left");
+        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        Assert.Equal(10, HareTortoiseSceneMgr.GetInstance().ChapterID);
+
+        Engine.Tap("PanelSuspend/Button_Menu");
+        RunUntil(() => Engine.Find("PanelMenu") != null);
+        Assert.Equal(0, HareTortoiseSceneMgr.GetInstance().ChapterID);
+
+        Engine.Tap("PanelMenu/Chapter1");
+        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        Engine.Tap("PanelSuspend/Button_Left");
+        RunUntil(() => Engine.Find("PanelMenu") != null);
+
+        Engine.Tap("PanelMenu/Button_Left");
+        RunUntil(() => Engine.Find("PanelStart") != null);
+        Engine.Tap("PanelStart/Button_Return");
+        RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
+        Assert.Null(Engine.Find("HareTortoiseSceneMgr"));
+    }
+
+    [Fact]
+    public void AfterTheHomeSafetyChaptersTheSuspendPanelsNextLoadsOnlyTheHaresNextChapter()
+    {
+        // The home-safety chapter system (alive for the rest of the session once a home-safety
+        // chapter was loaded) shares the ChapterCommon ids with the suspend panel.
+        Singleton<ChapterSystem>.GetInstance();
+        OpenChapter(1);
+
+        Engine.Tap("PanelSuspend/Button_Right");
+        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        Assert.Equal(2, HareTortoiseSceneMgr.GetInstance().ChapterID);
+        Assert.Null(UnityEngine.Object.FindObjectOfType<HomeSafeSceneMgr>());
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>From the lobby: the first tap downloads the story, the next one enters it.</summary>
+    private void EnterStory()
+    {
+        RunUntil(() => Engine.Find("LobbyUIForm") != null);
+        Engine.Tap("Button_HareTortoise");
+        RunUntil(() => m_server.Requests.ToArray().Contains("GET /files/HareTortoise/HareTortoise.zip"));
+        Engine.RunFor(1f);
+        Engine.Tap("Button_HareTortoise");
+        RunUntil(() => Engine.Find("PanelStart") != null);
+    }
+
+    private void OpenChapter(int chapter)
+    {
+        EnterStory();
+        Engine.Tap("PanelStart/Button_Start");
+        RunUntil(() => Engine.Find("PanelMenu") != null);
+        Engine.Tap("PanelMenu/Chapter" + chapter);
+        RunUntil(() => Engine.Find("PanelSuspend") != null);
+    }
+
+    private static int HomeSprites(string name)
+    {
+        GameObject root = Engine.Find("HareTortoiseSceneMgr/HomeSprite");
+        return Enumerable.Range(0, root.transform.childCount).Count(i => root.transform.GetChild(i).name == name && root.transform.GetChild(i).gameObject.activeSelf);
+    }
+
+    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
+    private static void RunUntil(Func<bool> done)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!done())
+        {
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
+            Engine.Tick();
+            Thread.Sleep(2);
+        }
+    }
+}
