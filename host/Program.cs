@@ -40,13 +40,19 @@ public static class Host
         });
         // S start: the boot object; Lobby and the three stories hold only their camera (their managers are made by code).
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
-        foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
+        foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat" })
             Scene(name, () => { });
         // The plug-ins' sample scenes: the Umeng demo and the glasses-free 3-D example (on the camera it drives).
         Scene("UmengDemo", () => new GameObject("Entry").AddComponent<Entry>());
         Scene("AnalyticsEntry", () => new GameObject("AnalyticsEntry").AddComponent<AnalyticsEntry>());
         Scene("Dplus", () => new GameObject("Dplus").AddComponent<Dplus>());
         Scene("CAC_Example", () => Camera.main.gameObject.AddComponent<CAC_ExampleTest>());
+        // HareTortoise: the page-turn model StaticOjb/IPad (art) and CameraControl on the scene's camera, which looks at the IPad.
+        Scene("HareTortoise", () =>
+        {
+            GameObject.Find("StaticOjb/IPad");
+            Camera.main.gameObject.AddComponent<CameraControl>();
+        });
         return server;
     }
 
