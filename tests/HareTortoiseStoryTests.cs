@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -19,18 +16,7 @@ public class HareTortoiseStoryTests : IDisposable
     public HareTortoiseStoryTests()
     {
         m_server.Start();
-        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-        {
-            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-            {
-                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            }
-        }
-        GameFramework.IsDown = false;
-        Engine.Reset();
-        Engine.DataFolder = m_data;
-        Host.Setup(m_server);
-        Engine.LoadFirstScene(Host.BootScene);
+        SStartTests.Boot(m_server, m_data);
     }
 
     public void Dispose()
@@ -39,6 +25,7 @@ public class HareTortoiseStoryTests : IDisposable
         Engine.Reset();
         Engine.DataFolder = null;
         Directory.Delete(m_data, true);
+        SStartTests.ClearSingletons();
     }
 
     [Fact]
@@ -49,11 +36,11 @@ public class HareTortoiseStoryTests : IDisposable
         Assert.Null(Engine.Find("PanelStart/Button_Menu"));
 
         Engine.Tap("PanelStart/Button_Start");
-        RunUntil(() => Engine.Find("PanelMenu") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelMenu") != null);
         Assert.Null(Engine.Find("PanelStart"));
 
         Engine.Tap("PanelMenu/Chapter4");
-        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
         Assert.Null(Engine.Find("PanelMenu"));
         Assert.Equal(4, HareTortoiseSceneMgr.GetInstance().ChapterID);
         Assert.IsType<HareTortoiseChapter4>(HareTortoiseSceneMgr.GetInstance().hareTortoiseChapter);
@@ -71,7 +58,7 @@ public class HareTortoiseStoryTests : IDisposable
         Assert.Null(Engine.Find("wugui(Clone)"));
 
         Engine.Tap("tuzi(Clone)/Right2");
-        RunUntil(() => Engine.Find("PanelInteraction") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelInteraction") != null);
 
         Engine.Drag("PanelInteraction/Ke1", "gugui_1(Clone)");
         Assert.NotNull(Engine.Find("gugui_1(Clone)"));
@@ -89,7 +76,7 @@ public class HareTortoiseStoryTests : IDisposable
     public void ChapterTwoFridayIsYesterdayAndTheStepsTakeTheApplesInOrder()
     {
         OpenChapter(2);
-        RunUntil(() => Engine.Find("PanelWin2") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelWin2") != null);
         Engine.Tap("PanelWin2/Button_Saturday");
         Assert.NotNull(Engine.Find("PanelWin2"));
 
@@ -132,22 +119,22 @@ public class HareTortoiseStoryTests : IDisposable
     {
         OpenChapter(11);
         Engine.Tap("PanelSuspend/Button_Left");
-        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
         Assert.Equal(10, HareTortoiseSceneMgr.GetInstance().ChapterID);
 
         Engine.Tap("PanelSuspend/Button_Menu");
-        RunUntil(() => Engine.Find("PanelMenu") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelMenu") != null);
         Assert.Equal(0, HareTortoiseSceneMgr.GetInstance().ChapterID);
 
         Engine.Tap("PanelMenu/Chapter1");
-        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
         Engine.Tap("PanelSuspend/Button_Left");
-        RunUntil(() => Engine.Find("PanelMenu") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelMenu") != null);
 
         Engine.Tap("PanelMenu/Button_Left");
-        RunUntil(() => Engine.Find("PanelStart") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelStart") != null);
         Engine.Tap("PanelStart/Button_Return");
-        RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
+        SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
         Assert.Null(Engine.Find("HareTortoiseSceneMgr"));
     }
 
@@ -160,7 +147,7 @@ public class HareTortoiseStoryTests : IDisposable
         OpenChapter(1);
 
         Engine.Tap("PanelSuspend/Button_Right");
-        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
         Assert.Equal(2, HareTortoiseSceneMgr.GetInstance().ChapterID);
         Assert.Null(UnityEngine.Object.FindObjectOfType<HomeSafeSceneMgr>());
         Assert.Empty(Engine.Exceptions);
@@ -169,38 +156,26 @@ public class HareTortoiseStoryTests : IDisposable
     /// <summary>From the lobby: the first tap downloads the story, the next one enters it.</summary>
     private void EnterStory()
     {
-        RunUntil(() => Engine.Find("LobbyUIForm") != null);
+        SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
         Engine.Tap("Button_HareTortoise");
-        RunUntil(() => m_server.Requests.ToArray().Contains("GET /files/HareTortoise/HareTortoise.zip"));
+        SStartTests.RunUntil(() => m_server.Requests.ToArray().Contains("GET /files/HareTortoise/HareTortoise.zip"));
         Engine.RunFor(1f);
         Engine.Tap("Button_HareTortoise");
-        RunUntil(() => Engine.Find("PanelStart") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelStart") != null);
     }
 
     private void OpenChapter(int chapter)
     {
         EnterStory();
         Engine.Tap("PanelStart/Button_Start");
-        RunUntil(() => Engine.Find("PanelMenu") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelMenu") != null);
         Engine.Tap("PanelMenu/Chapter" + chapter);
-        RunUntil(() => Engine.Find("PanelSuspend") != null);
+        SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
     }
 
     private static int HomeSprites(string name)
     {
         GameObject root = Engine.Find("HareTortoiseSceneMgr/HomeSprite");
         return Enumerable.Range(0, root.transform.childCount).Count(i => root.transform.GetChild(i).name == name && root.transform.GetChild(i).gameObject.activeSelf);
-    }
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    private static void RunUntil(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
-        }
     }
 }
