@@ -42,6 +42,7 @@ public class AnimationPlayer
         m_PropPlayer.Init(player);
         m_EffectPlayer.Init(player);
         CreatePlayerAnimation(player.Pid);
+        EventManager.m_TriggerNewbieGuide.OnCallBackEventVoid += ShowNewbieGuide;
     }
 
     public void CreatePlayerAnimation(int id)

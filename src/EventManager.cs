@@ -94,6 +94,9 @@ public class EventManager
         // Several fields register the same name on the same channel (for example "Recognition",
         // "AIStartSpeak" and "GameTimerStateChange"), so one send of that name reaches each of
         // these events.
+        // The player's "Recognition" is registered first: it takes the Recognition lock before
+        // TalkController's answer (its request is synchronous) plays radio, voice or an animation.
+        m_Play_RecognitionEvent.RegisterEvent(C_EventChannel.Helper, "Recognition");
         m_Talk_RecognitionEvent.RegisterEvent(C_EventChannel.Helper, "Recognition");
         m_Talk_AIStartSpeakEvent.RegisterEvent(C_EventChannel.Helper, "AIStartSpeak");
         m_Talk_AIFinishSpeakingEvent.RegisterEvent(C_EventChannel.Helper, "AIFinishSpeaking");
@@ -102,7 +105,6 @@ public class EventManager
         // and GameTimer sends it once per state change.
         m_Talk_GameTimerStateChangeEvent.RegisterEvent(C_EventChannel.Logic, "GameTimerStateChange");
 
-        m_Play_RecognitionEvent.RegisterEvent(C_EventChannel.Helper, "Recognition");
         m_Play_AIStartSpeakEvent.RegisterEvent(C_EventChannel.Helper, "AIStartSpeak");
         m_Play_AIFinishSpeakingEvent.RegisterEvent(C_EventChannel.Helper, "AIFinishSpeaking");
         m_Play_PlayAniListenEvent.RegisterEvent(C_EventChannel.Logic, "PlayAniListen");
