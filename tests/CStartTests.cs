@@ -63,7 +63,7 @@ public class CStartTests
     }
 
     /// <summary>A new run of the program: fresh C events and engine, the host's scenes and phone on this server, Start loaded.</summary>
-    static void Boot(GameServer.Server server, string dataFolder)
+    internal static void Boot(GameServer.Server server, string dataFolder)
     {
         ClearCLayer();
         Engine.Reset();
@@ -74,7 +74,7 @@ public class CStartTests
 
     /// <summary>What a new process starts with: no registrations and EventManager's events without old handlers
     /// (the singletons go with Engine.Reset, which destroys their objects).</summary>
-    static void ClearCLayer()
+    internal static void ClearCLayer()
     {
         C_EventHandler.m_EventHandlerDict.Clear();
         foreach (FieldInfo f in typeof(EventManager).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(C_Event)))

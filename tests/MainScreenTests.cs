@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using C_Framework;
 using PhoneStandIn;
 using UnityEngine;
@@ -247,11 +246,7 @@ public class MainScreenTests
         string data = Path.Combine(Path.GetTempPath(), "cmain-" + Guid.NewGuid().ToString("N"));
         try
         {
-            ClearCLayer();
-            Engine.Reset();
-            Engine.DataFolder = data;
-            Host.Setup(server);
-            Engine.LoadFirstScene("Start");
+            CStartTests.Boot(server, data);
             Engine.RunFor(5.5f);
             body(server);
             Assert.Empty(Engine.Exceptions);
@@ -259,19 +254,11 @@ public class MainScreenTests
         finally
         {
             server.Stop();
-            ClearCLayer();
+            CStartTests.ClearCLayer();
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
         }
-    }
-
-    /// <summary>What a new process starts with: no event registrations, EventManager's events without handlers.</summary>
-    static void ClearCLayer()
-    {
-        C_EventHandler.m_EventHandlerDict.Clear();
-        foreach (FieldInfo f in typeof(EventManager).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(C_Event)))
-            f.SetValue(null, new C_Event());
     }
 
     static void RunUntil(Func<bool> done, float seconds = 15f)
