@@ -83,7 +83,27 @@ public class GameTimer : C_MonoSingleton<GameTimer>
         InvokeRepeating("CheckTime", 5, 5);
     }
 
+    /// <summary>
+    /// Day is 06:00 to 18:00 outside the sleep time. Sleep runs from the stored sleep time over midnight
+    /// to the get-up time. Awake, every check adds its 5 seconds of use; after the use length a rest
+    /// starts, kept with its start time in PlayerPrefs, and ends after the rest length.
+    /// </summary>
     public void CheckTime()
     {
+        DateTime now = DateTime.Now;
+        getUpDT = DateTime.ParseExact(Game.PlayerData.GetUpTime, "HH:mm:ss", null);
+        sleepDT = DateTime.ParseExact(Game.PlayerData.SleepTime, "HH:mm:ss", null);
+        bool sleep = now < getUpDT || now >= sleepDT;
+        IsDay = !sleep && now.TimeOfDay >= dayDT.TimeOfDay && now.TimeOfDay < nightDT.TimeOfDay;
+        if (!sleep && GameStartRestTime == string.Empty && (m_fCurGameTime += 5) >= Game.PlayerData.UsedTime * 60)
+        {
+            GameStartRestTime = now.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+        if (GameStartRestTime != string.Empty && now >= DateTime.Parse(GameStartRestTime).AddMinutes(Game.PlayerData.AvatarRestTime))
+        {
+            GameStartRestTime = string.Empty;
+            m_fCurGameTime = 0;
+        }
+        CurGameTimerState = sleep ? GameTimerState.Sleep : GameStartRestTime == string.Empty ? GameTimerState.Normal : GameTimerState.Rest;
     }
 }

@@ -16,6 +16,8 @@ public class NetWorkChack : C_MonoSingleton<NetWorkChack>{
 
     void CheckNetWork()
     {
+        // The phone answers each check through Helper's Response methods.
+        C_MonoSingleton<Helper>.Instance().SendNetWorkCheck();
     }
     void CheckNetWorkEnabled(string _isNetWork)
     {
