@@ -109,6 +109,7 @@ public static class Host
             case "type": Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
             case "say": Phone.Say(rest); break;
             case "pick": Phone.Pick(rest); NativePicker.HostValue = rest; break;
+            case "network": Phone.NetworkConnected = rest != "off"; break;
             case "screen": Console.Write(Engine.Screen()); break;
             case "quit": return false;
             default: Console.WriteLine("! unknown command: " + command); break;

@@ -10,6 +10,9 @@ public class SleepMsg : C_MonoSingleton<SleepMsg>
     {
         EventManager.m_Game_GameTimerStateChangeEvent.OnCallBackEventVoid += UpdateUI_Sleep;
         EventManager.m_Game_GameTimerWeatherChangeEvent.OnCallBackEventVoid += UpdateUI_MainBg;
+        // GameTimer's first check ran before these were added: take its state now.
+        UpdateUI_Sleep();
+        UpdateUI_MainBg();
     }
 
     void UpdateUI_MainBg()
