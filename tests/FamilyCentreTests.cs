@@ -300,7 +300,7 @@ public class FamilyCentreTests
         return Array.IndexOf(words, Engine.Find("Text_Value1").GetComponent<Text>().text) + Array.IndexOf(words, Engine.Find("Text_Value2").GetComponent<Text>().text);
     }
 
-    static string TipText() => Engine.Find("UI_Tips/Canvas/Bg/Text").GetComponent<Text>().text;
+    static string TipText() => Engine.Find("UI_Tips/Canvas/Image_Bg/Text").GetComponent<Text>().text;
 
     /// <summary>What a new process starts with: no registrations, EventManager's events without old handlers.</summary>
     static void ClearCLayer()
