@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using C_Framework;
 using PhoneStandIn;
 using UnityEngine;
@@ -234,7 +233,7 @@ public class FamilyCentreTests
         GameServer.Server server = new GameServer.Server(0);
         server.Start();
         string data = Path.Combine(Path.GetTempPath(), "family-" + Guid.NewGuid().ToString("N"));
-        ClearCLayer();
+        CStartTests.ClearCLayer();
         Engine.Reset();
         Engine.DataFolder = data;
         try
@@ -255,7 +254,7 @@ public class FamilyCentreTests
             Phone.NetworkConnected = true;
             NativePicker.HostValue = null;
             Game.IsPause = false;
-            ClearCLayer();
+            CStartTests.ClearCLayer();
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
@@ -266,7 +265,7 @@ public class FamilyCentreTests
     static void Timer(Action<GameTimer, string> test)
     {
         string data = Path.Combine(Path.GetTempPath(), "family-timer-" + Guid.NewGuid().ToString("N"));
-        ClearCLayer();
+        CStartTests.ClearCLayer();
         Engine.Reset();
         Engine.DataFolder = data;
         try
@@ -301,12 +300,4 @@ public class FamilyCentreTests
     }
 
     static string TipText() => Engine.Find("UI_Tips/Canvas/Image_Bg/Text").GetComponent<Text>().text;
-
-    /// <summary>What a new process starts with: no registrations, EventManager's events without old handlers.</summary>
-    static void ClearCLayer()
-    {
-        C_EventHandler.m_EventHandlerDict.Clear();
-        foreach (FieldInfo f in typeof(EventManager).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(C_Event)))
-            f.SetValue(null, new C_Event());
-    }
 }
