@@ -38,12 +38,28 @@ public static class Host
             SceneScreen("UI_MainBg");
             SceneScreen("UI_Main");
         });
-        // S start: the boot object; Lobby and the three stories hold only their camera (their managers are made by code).
+        // S start: the boot object; the three stories hold only their camera (their managers are made by code).
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
-        foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
+        foreach (string name in new[] { "HomeSafe", "RedHat", "HareTortoise" })
             Scene(name, () => { });
+        // Lobby: the art its taps hit (placeholders with their colliders), and LobbySceneMgr over its sky boxes.
+        Scene("Lobby", () =>
+        {
+            foreach (string name in LobbyTapped)
+                GameObject.Find(name).AddComponent<BoxCollider>();
+            GameObject mgr = new GameObject("LobbySceneMgr");
+            foreach (string name in new[] { "tiankonghe1", "tiankonghe2", "tiankonghe3" })
+                new GameObject(name).AddComponent<BoxCollider>().transform.SetParent(mgr.transform);
+            GameObject launchEffect = new GameObject("TuiEffect");
+            launchEffect.transform.SetParent(mgr.transform);
+            launchEffect.SetActive(false);
+            mgr.AddComponent<LobbySceneMgr>();
+        });
         return server;
     }
+
+    static readonly string[] LobbyTapped = { "scene_ControlCenter", "scene_eyeglasses", "scene_gear_L", "scene_gear_R01", "tuijinqi",
+        "yuhangyuan", "scene_lamp_One", "scene_lamp_Two", "scene_lamp_Three", "scene_takeradish", "scene_radishgrowup", "scene_radishenergy" };
 
     static void SceneScreen(string name)
     {

@@ -22,7 +22,8 @@
 //   Engine.SetInputText(name, text)                 sets InputField.text (onValueChanged) and ends the edit (onEndEdit)
 //   Engine.SetFocus(bool)                           sends OnApplicationFocus(bool)
 //   Engine.Screen()                                 the active objects of all scene roots (scene objects and open
-//                                                   screens) as an indented tree, with texts, input fields and toggles
+//                                                   screens) as an indented tree, with texts, input fields, toggles,
+//                                                   scrollbars
 //   Engine.QuitRequested                            Application.Quit was called
 //   Engine.RepoRoot / Engine.DataFolder             where Resources/ is read from (env UNITY_STANDIN_REPO, default: the
 //                                                   folder holding Game.slnx above the program) and where
@@ -352,6 +353,7 @@ namespace UnityEngine.StandIn
                 if (c is Text t && !string.IsNullOrEmpty(t.text)) sb.Append(" \"").Append(t.text.Replace("\n", "\\n")).Append('"');
                 if (c is InputField f) sb.Append(" [input \"").Append(f.text).Append("\"]");
                 if (c is Toggle tg) sb.Append(tg.isOn ? " [on]" : " [off]");
+                if (c is Scrollbar sc) sb.Append(" [scroll ").Append(sc.value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).Append(']');
             }
             sb.Append('\n');
             foreach (Transform child in go.m_Transform.m_Children)
