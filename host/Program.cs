@@ -27,6 +27,12 @@ public static class Host
             server = new GameServer.Server();
             server.Start();
         }
+        if (server != null)
+        {
+            // The server's carrot grows on the game's clock, as the phone's speech and audio play on it.
+            DateTime start = DateTime.Now;
+            server.Carrot.Now = () => start.AddSeconds(Time.unscaledTime);
+        }
         Phone.Install();
         Phone.ServerUrl = server != null ? server.BaseUrl : url;
 
