@@ -27,6 +27,12 @@ public static class Host
             server = new GameServer.Server();
             server.Start();
         }
+        if (server != null)
+        {
+            // The server's carrot grows on the game's clock, as the phone's speech and audio play on it.
+            DateTime start = DateTime.Now;
+            server.Carrot.Now = () => start.AddSeconds(Time.unscaledTime);
+        }
         Phone.Install();
         Phone.ServerUrl = server != null ? server.BaseUrl : url;
 
@@ -38,9 +44,9 @@ public static class Host
             SceneScreen("UI_MainBg");
             SceneScreen("UI_Main");
         });
-        // S start: the boot object; Lobby and the three stories hold only their camera (their managers are made by code).
+        // S start: the boot object; HomeSafe and RedHat hold only their camera (their managers are made by code).
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
-        foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat" })
+        foreach (string name in new[] { "HomeSafe", "RedHat" })
             Scene(name, () => { });
         // The plug-ins' sample scenes: the Umeng demo and the glasses-free 3-D example (on the camera it drives).
         Scene("UmengDemo", () => new GameObject("Entry").AddComponent<Entry>());
@@ -53,8 +59,24 @@ public static class Host
             GameObject.Find("StaticOjb/IPad");
             Camera.main.gameObject.AddComponent<CameraControl>();
         });
+        // Lobby: the art its taps hit (placeholders with their colliders), and LobbySceneMgr over its sky boxes.
+        Scene("Lobby", () =>
+        {
+            foreach (string name in LobbyTapped)
+                GameObject.Find(name).AddComponent<BoxCollider>();
+            GameObject mgr = new GameObject("LobbySceneMgr");
+            foreach (string name in new[] { "tiankonghe1", "tiankonghe2", "tiankonghe3" })
+                new GameObject(name).AddComponent<BoxCollider>().transform.SetParent(mgr.transform);
+            GameObject launchEffect = new GameObject("TuiEffect");
+            launchEffect.transform.SetParent(mgr.transform);
+            launchEffect.SetActive(false);
+            mgr.AddComponent<LobbySceneMgr>();
+        });
         return server;
     }
+
+    static readonly string[] LobbyTapped = { "scene_ControlCenter", "scene_eyeglasses", "scene_gear_L", "scene_gear_R01", "tuijinqi",
+        "yuhangyuan", "scene_lamp_One", "scene_lamp_Two", "scene_lamp_Three", "scene_takeradish", "scene_radishgrowup", "scene_radishenergy" };
 
     static void SceneScreen(string name)
     {

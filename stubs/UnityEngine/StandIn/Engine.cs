@@ -23,8 +23,8 @@
 //   Engine.SetFocus(bool)                           sends OnApplicationFocus(bool)
 //   Engine.Screen()                                 the active objects of all scene roots (scene objects and open
 //                                                   screens) as an indented tree, with texts, input fields and toggles,
-//                                                   the clips an Animation plays, the clip an AudioSource plays and the
-//                                                   fill of a part-filled image (a progress bar)
+//                                                   the clips an Animation plays, the clip an AudioSource plays, the
+//                                                   fill of a part-filled image (a progress bar) and scrollbar values
 //   Engine.QuitRequested                            Application.Quit was called
 //   Engine.RepoRoot / Engine.DataFolder             where Resources/ is read from (env UNITY_STANDIN_REPO, default: the
 //                                                   folder holding Game.slnx above the program) and where
@@ -357,6 +357,7 @@ namespace UnityEngine.StandIn
                 if (c is Image img && img.fillAmount < 1f) sb.Append(" [fill ").Append(img.fillAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).Append(']');
                 if (c is Animation an) foreach (AnimationState st in an) if (st.playing) sb.Append(" [anim ").Append(st.name).Append(']');
                 if (c is AudioSource au && au.isPlaying) sb.Append(" [sound ").Append(au.clip.name).Append(']');
+                if (c is Scrollbar sc) sb.Append(" [scroll ").Append(sc.value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).Append(']');
             }
             sb.Append('\n');
             foreach (Transform child in go.m_Transform.m_Children)
