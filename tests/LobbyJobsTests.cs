@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -25,7 +22,7 @@ public class LobbyJobsTests
             Assert.Equal((int)XiaoDuoActionId.LeftEar, HeroAction());
             Engine.Tap("tuijinqi");
             Engine.Tap("scene_gear_R01");
-            RunUntil(() => EventCodes(server).Contains((int)OperateCode.GearClick));
+            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.GearClick));
 
             Assert.Contains(server.UseEvents.ToArray(), e => (int)e["eventCode"] == (int)OperateCode.LeftEar
                 && (string)e["content"] == "{\"animationId\":\"25\"}");
@@ -34,7 +31,7 @@ public class LobbyJobsTests
             Engine.RunFor(7f);
             string skyBox = new[] { "tiankonghe1", "tiankonghe2", "tiankonghe3" }.Single(n => Engine.Find(n) != null);
             Engine.Tap(skyBox);
-            RunUntil(() => EventCodes(server).Contains((int)OperateCode.TianKongHeClick));
+            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.TianKongHeClick));
         });
     }
 
@@ -43,19 +40,19 @@ public class LobbyJobsTests
     {
         InLobby(server =>
         {
-            RunUntil(() => GameDataCenter.instance.isClickRadish);
+            SStartTests.RunUntil(() => GameDataCenter.instance.isClickRadish);
             // Not grown yet: the carrot goes on growing, one more energy marker a quarter of the way each.
             Engine.Tap("scene_radishgrowup");
-            RunUntil(() => Requested(server, "POST /api/usercarrottask/getTasks"));
+            SStartTests.RunUntil(() => SStartTests.Requested(server, "POST /api/usercarrottask/getTasks"));
             Assert.Null(Engine.Find("shuidipian4"));
             Assert.Equal(0, server.Carrot.Tasks.Values.Single().EatenToday);
             Engine.RunFor(7f);
             Assert.NotNull(Engine.Find("shuidipian4"));
 
             Engine.Tap("scene_radishgrowup");
-            RunUntil(() => HeroAction() == 27);
+            SStartTests.RunUntil(() => HeroAction() == 27);
             Assert.Equal(1, server.Carrot.Tasks.Values.Single().EatenToday);
-            RunUntil(() => Requested(server, "POST /api/usercarrottask/0"));
+            SStartTests.RunUntil(() => SStartTests.Requested(server, "POST /api/usercarrottask/0"));
             Assert.Null(Engine.Find("robothuluobo"));
         }, carrotSeconds: 6);
     }
@@ -65,7 +62,7 @@ public class LobbyJobsTests
     {
         InLobby(server =>
         {
-            RunUntil(() => GameDataCenter.instance.isClickRadish);
+            SStartTests.RunUntil(() => GameDataCenter.instance.isClickRadish);
             Engine.Tick();
             Assert.Null(Engine.Find("scene_radishgrowup"));
         }, carrotsPerDay: 0);
@@ -91,7 +88,7 @@ public class LobbyJobsTests
             Engine.Tick();
             Assert.Null(Engine.Find("TelescopeMainForm1"));
             Assert.Equal(50, HeroAction());
-            RunUntil(() => EventCodes(server).Contains((int)OperateCode.TeleScope));
+            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.TeleScope));
         });
     }
 
@@ -100,13 +97,13 @@ public class LobbyJobsTests
     {
         InLobby(server =>
         {
-            RunUntil(() => Phone.Speaking != null);
+            SStartTests.RunUntil(() => Phone.Speaking != null);
             Assert.Equal(10, HeroAction());
             Engine.Tap("Button_ShutUp");
             Assert.Null(Phone.Speaking);
             Assert.Contains("SendStopAudio", Phone.Calls);
             Assert.Equal(50, HeroAction());
-            RunUntil(() => EventCodes(server).Contains(1012));
+            SStartTests.RunUntil(() => EventCodes(server).Contains(1012));
         });
     }
 
@@ -115,7 +112,7 @@ public class LobbyJobsTests
     {
         InLobby(server =>
         {
-            RunUntil(() => Phone.Speaking != null);
+            SStartTests.RunUntil(() => Phone.Speaking != null);
             Engine.Tap("Face");
             Assert.Equal((int)XiaoDuoActionId.Shutup, HeroAction());
             Assert.Null(Phone.Speaking);
@@ -130,7 +127,7 @@ public class LobbyJobsTests
 
             Engine.RunFor(1.5f);
             Engine.Tap("Face");
-            RunUntil(() => HeroAction() == 50);
+            SStartTests.RunUntil(() => HeroAction() == 50);
             Assert.False(GameDataCenter.instance.m_isShutUp);
         });
     }
@@ -142,7 +139,7 @@ public class LobbyJobsTests
         {
             Engine.Tap("scene_gear_L");
             Engine.Tap("yuhangyuan");
-            RunUntil(() => EventCodes(server).Contains((int)OperateCode.YuHangYuanOn));
+            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.YuHangYuanOn));
             Assert.DoesNotContain((int)OperateCode.GearClick, EventCodes(server));
         }, disabledEvent: (int)OperateCode.GearClick);
         Assert.Contains("[Umeng] Event WisdomStarEnter", log);
@@ -165,19 +162,8 @@ public class LobbyJobsTests
         Phone.UserEventDisabled = disabledEvent != 0 ? new List<int> { disabledEvent } : new List<int>();
         try
         {
-            foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-            {
-                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-                {
-                    type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                }
-            }
-            GameFramework.IsDown = false;
-            Engine.Reset();
-            Engine.DataFolder = data;
-            Host.Setup(server);
-            Engine.LoadFirstScene(Host.BootScene);
-            RunUntil(() => Engine.Find("LobbyUIForm") != null && Requested(server, "POST /api/dialogue/search"));
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null && SStartTests.Requested(server, "POST /api/dialogue/search"));
             job(server);
             Assert.Empty(Engine.Exceptions);
             Assert.DoesNotContain("[engine] placeholder: UGUI/", log.ToString());
@@ -191,24 +177,11 @@ public class LobbyJobsTests
             Engine.Reset();
             Engine.DataFolder = null;
             Directory.Delete(data, true);
+            SStartTests.ClearSingletons();
         }
     }
 
     static int HeroAction() => Singleton<ActorManager>.GetInstance().mHeroCharactor.behaviorAction.m_Action.actionID;
 
     static List<int> EventCodes(GameServer.Server server) => server.UseEvents.ToArray().Select(e => (int)e["eventCode"]).ToList();
-
-    static bool Requested(GameServer.Server server, string request) => server.Requests.ToArray().Contains(request);
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
-        }
-    }
 }
