@@ -12,7 +12,10 @@ Directory.CreateDirectory("Resources/DataTable");
 foreach (string file in Directory.GetFiles("tools/TableGen/Tables", "*.json"))
 {
     string name = Path.GetFileNameWithoutExtension(file);
-    Type arrayType = typeof(TableProto.sprite_info).Assembly.GetType("TableProto." + name, true);
+    // A chapter sprite table whose own _ARRAY contract is missing (red_chapter2/3/4/5/11) is written with sprite_info's:
+    // the chapter tables carry its fields and tags, and GameDataMgr reads them as sprite_info.
+    Type arrayType = typeof(TableProto.sprite_info).Assembly.GetType("TableProto." + name)
+        ?? (name.Contains("_chapter") ? typeof(TableProto.sprite_info_ARRAY) : typeof(TableProto.sprite_info).Assembly.GetType("TableProto." + name, true));
     object array = Activator.CreateInstance(arrayType);
     IList items = (IList)arrayType.GetProperty("items").GetValue(array);
     foreach (object row in (IList)JsonSerializer.Deserialize(File.ReadAllText(file), items.GetType(), options))
