@@ -192,6 +192,8 @@ public class RedHatStoryTests : IDisposable
     {
         OpenChapter(6);
         Assert.Null(Engine.Find("CanvasSix"));
+        Engine.Tap("chuanghu(Clone)");
+        Assert.Equal(179.9f, Engine.Find("chuanghu(Clone)").transform.localEulerAngles.y, 1);
         Engine.RunFor(10f);
         Assert.Equal(Vector3.zero, Engine.Find("HomeSprite/wolf(Clone)").transform.localScale);
         Assert.Equal(13.86f, Engine.Find("HomeSprite/men(Clone)").transform.position.y, 2);
