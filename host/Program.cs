@@ -42,6 +42,12 @@ public static class Host
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
         foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
             Scene(name, () => { });
+        // HomeSafe: the page-turn model StaticOjb/IPad (art) and CameraControl on the scene's camera, which looks at the IPad.
+        Scene("HomeSafe", () =>
+        {
+            GameObject.Find("StaticOjb/IPad");
+            Camera.main.gameObject.AddComponent<CameraControl>();
+        });
         return server;
     }
 
