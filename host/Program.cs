@@ -3,6 +3,7 @@
 // key KEY, type NAME TEXT, say TEXT, pick VALUE, screen, quit). Scene roots, the server stand-in and the phone
 // stand-in are set up in Host.Setup, which the tests call too.
 using System;
+using System.Linq;
 using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -103,6 +104,10 @@ public static class Host
         server?.Stop();
     }
 
+    /// <summary>The names of a command line, a name with spaces in double quotes.</summary>
+    static string[] Quoted(string rest) =>
+        System.Text.RegularExpressions.Regex.Matches(rest, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToArray();
+
     static bool Run(string command, string rest)
     {
         string[] two = rest.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
@@ -110,6 +115,7 @@ public static class Host
         {
             case "wait": Engine.RunFor(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
             case "tap": Engine.Tap(rest); break;
+            case "drag" when rest.Contains('"'): Engine.Drag(Quoted(rest)[0], Quoted(rest).Skip(1).ToArray()); break;   // names with spaces: drag "a b" "c d"
             case "drag": Engine.Drag(two[0], two.Length > 1 ? two[1].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new[] { "" }); break;
             case "key": Engine.Key(Enum.Parse<KeyCode>(rest, true)); break;
             case "type": Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
