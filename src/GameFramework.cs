@@ -29,10 +29,17 @@ public class GameFramework : MonoBehaviour
         Singleton<SDKManager>.GetInstance().SendPermissions();
     }
 
+    //false：不走启动流程，只为另一个入口（C 层 UI_Main.GoHome 进家居安全）备好状态机并驱动每帧
+    public bool launch = true;
+
     void Start()
     {
-        Singleton<UIManager>.GetInstance().OpenForm("UGUI/Form/System/Launch/LaunchUIForm", false, true);
         Singleton<GameStateCtrl>.GetInstance().Initialize();
+        if (!launch)
+        {
+            return;
+        }
+        Singleton<UIManager>.GetInstance().OpenForm("UGUI/Form/System/Launch/LaunchUIForm", false, true);
         Singleton<GameStateCtrl>.GetInstance().GotoState("VersionUpdateState");
     }
 
