@@ -43,12 +43,6 @@ public static class Host
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
         foreach (string name in new[] { "Lobby", "HomeSafe", "RedHat", "HareTortoise" })
             Scene(name, () => { });
-        // The C start's Start scene also holds the S layer's GameFramework without its launch, for UI_Main.GoHome.
-        Scene("Start", () =>
-        {
-            new GameObject("StartScene").AddComponent<StartScene>();
-            new GameObject("GameFramework").AddComponent<GameFramework>().launch = false;
-        });
         // HomeSafe: the page-turn model StaticOjb/IPad (art) and CameraControl on the scene's camera, which looks at the IPad.
         Scene("HomeSafe", () =>
         {

@@ -22,6 +22,7 @@ public class GameFramework : MonoBehaviour
         Singleton<ResourceManager>.GetInstance();
         Singleton<GameObjectPool>.GetInstance();
         Singleton<UIManager>.GetInstance();
+        Singleton<GameStateCtrl>.GetInstance().Initialize();
 
         MonoSingleton<SDKHandler>.GetInstance();
         Singleton<SDKManager>.GetInstance().SendGetHost();
@@ -29,12 +30,11 @@ public class GameFramework : MonoBehaviour
         Singleton<SDKManager>.GetInstance().SendPermissions();
     }
 
-    //false：不走启动流程，只为另一个入口（C 层 UI_Main.GoHome 进家居安全）备好状态机并驱动每帧
+    //false：不走启动流程，只为 C 层 UI_Main.GoHome 进家居安全备好各管理器和状态机并驱动每帧
     public bool launch = true;
 
     void Start()
     {
-        Singleton<GameStateCtrl>.GetInstance().Initialize();
         if (!launch)
         {
             return;

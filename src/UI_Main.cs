@@ -89,6 +89,8 @@ public class UI_Main : C_BaseUI
         ssOnDestroy();
         // The order matters: teardown first, then the loader is reset and pointed at the new scene
         // before the loading state is entered.
+        // The second layer's managers, state machine and frame drive come up here, without its launch.
+        MonoSingleton<GameFramework>.GetInstance().launch = false;
         Singleton<GameTime>.GetInstance().StartRecord();
         Singleton<SDKManager>.GetInstance().UmengEvent("HomeSafeEnter");
         MonoSingleton<GameLoader>.GetInstance().ResetLoader();
