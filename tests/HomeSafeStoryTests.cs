@@ -90,6 +90,27 @@ public class HomeSafeStoryTests : IDisposable
     }
 
     [Fact]
+    public void MenuIgnoresAButtonWithoutAChapterNumberAndALoadRunningDropsTheNextRequest()
+    {
+        OpenChapter(1);
+        Engine.Tap("Canvas0/Button_Menu");
+        RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
+        Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.HomeChapterUI_Click, new UIEvent { srcWidget = Engine.Find("Button_Setting") });
+        Engine.RunFor(3f);
+        Assert.NotNull(Engine.Find("ChapterCanvas/Button_1"));
+        Assert.Equal(0, Scene.ChapterId);
+
+        Scene.LoadChapter(4);
+        Engine.Tick();
+        Scene.LoadChapter(7);
+        RunUntil(() => Scene.ChapterId != 0);
+        Engine.RunFor(3f);
+        Assert.Equal(4, Scene.ChapterId);
+        Assert.NotNull(Engine.Find("HomeSprite/water(Clone)"));
+        Assert.Null(Engine.Find("HomeSprite/qiqi_zhanli(Clone)"));
+    }
+
+    [Fact]
     public void Chapter1DraggingThePhoneToDuoduoOffersQiqiLiliAndTheWolf()
     {
         OpenChapter(1);
