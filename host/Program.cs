@@ -3,6 +3,7 @@
 // key KEY, type NAME TEXT, say TEXT, pick VALUE, screen, quit). Scene roots, the server stand-in and the phone
 // stand-in are set up in Host.Setup, which the tests call too.
 using System;
+using System.Linq;
 using PhoneStandIn;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -44,21 +45,16 @@ public static class Host
             SceneScreen("UI_MainBg");
             SceneScreen("UI_Main");
         });
-        // S start: the boot object; HomeSafe and RedHat hold only their camera (their managers are made by code).
+        // S start: the boot object; RedHat holds only its camera (the stories' managers are made by code).
         Scene(BootScene, () => new GameObject("GameFramework").AddComponent<GameFramework>());
-        foreach (string name in new[] { "HomeSafe", "RedHat" })
-            Scene(name, () => { });
-        // The plug-ins' sample scenes: the Umeng demo and the glasses-free 3-D example (on the camera it drives).
-        Scene("UmengDemo", () => new GameObject("Entry").AddComponent<Entry>());
-        Scene("AnalyticsEntry", () => new GameObject("AnalyticsEntry").AddComponent<AnalyticsEntry>());
-        Scene("Dplus", () => new GameObject("Dplus").AddComponent<Dplus>());
-        Scene("CAC_Example", () => Camera.main.gameObject.AddComponent<CAC_ExampleTest>());
-        // HareTortoise: the page-turn model StaticOjb/IPad (art) and CameraControl on the scene's camera, which looks at the IPad.
-        Scene("HareTortoise", () =>
-        {
-            GameObject.Find("StaticOjb/IPad");
-            Camera.main.gameObject.AddComponent<CameraControl>();
-        });
+        Scene("RedHat", () => { });
+        // HomeSafe and HareTortoise: the page-turn model StaticOjb/IPad (art) and CameraControl on the scene's camera, which looks at the IPad.
+        foreach (string name in new[] { "HomeSafe", "HareTortoise" })
+            Scene(name, () =>
+            {
+                GameObject.Find("StaticOjb/IPad");
+                Camera.main.gameObject.AddComponent<CameraControl>();
+            });
         // Lobby: the art its taps hit (placeholders with their colliders), and LobbySceneMgr over its sky boxes.
         Scene("Lobby", () =>
         {
@@ -72,6 +68,11 @@ public static class Host
             launchEffect.SetActive(false);
             mgr.AddComponent<LobbySceneMgr>();
         });
+        // The plug-ins' sample scenes: the Umeng demo and the glasses-free 3-D example (on the camera it drives).
+        Scene("UmengDemo", () => new GameObject("Entry").AddComponent<Entry>());
+        Scene("AnalyticsEntry", () => new GameObject("AnalyticsEntry").AddComponent<AnalyticsEntry>());
+        Scene("Dplus", () => new GameObject("Dplus").AddComponent<Dplus>());
+        Scene("CAC_Example", () => Camera.main.gameObject.AddComponent<CAC_ExampleTest>());
         return server;
     }
 
@@ -130,6 +131,11 @@ public static class Host
         server?.Stop();
     }
 
+    /// <summary>The names of a command line, a name with spaces in double quotes.</summary>
+    /// <summary>The names of a command, split at spaces; a name with spaces is given in double quotes.</summary>
+    static string[] Names(string rest) =>
+        System.Text.RegularExpressions.Regex.Matches(rest, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToArray();
+
     static bool Run(string command, string rest)
     {
         string[] two = rest.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
@@ -137,7 +143,7 @@ public static class Host
         {
             case "wait": Engine.RunFor(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
             case "tap": Engine.Tap(rest); break;
-            case "drag": Engine.Drag(two[0], two.Length > 1 ? two[1].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new[] { "" }); break;
+            case "drag": Engine.Drag(Names(rest)[0], Names(rest).Skip(1).ToArray()); break;
             case "key": Engine.Key(Enum.Parse<KeyCode>(rest, true)); break;
             case "type": Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
             case "say": Phone.Say(rest); break;

@@ -22,6 +22,7 @@ public class GameFramework : MonoBehaviour
         Singleton<ResourceManager>.GetInstance();
         Singleton<GameObjectPool>.GetInstance();
         Singleton<UIManager>.GetInstance();
+        Singleton<GameStateCtrl>.GetInstance().Initialize();
 
         MonoSingleton<SDKHandler>.GetInstance();
         Singleton<SDKManager>.GetInstance().SendGetHost();
@@ -29,10 +30,16 @@ public class GameFramework : MonoBehaviour
         Singleton<SDKManager>.GetInstance().SendPermissions();
     }
 
+    //false：不走启动流程，只为 C 层 UI_Main.GoHome 进家居安全备好各管理器和状态机并驱动每帧
+    public bool launch = true;
+
     void Start()
     {
+        if (!launch)
+        {
+            return;
+        }
         Singleton<UIManager>.GetInstance().OpenForm("UGUI/Form/System/Launch/LaunchUIForm", false, true);
-        Singleton<GameStateCtrl>.GetInstance().Initialize();
         Singleton<GameStateCtrl>.GetInstance().GotoState("VersionUpdateState");
     }
 
