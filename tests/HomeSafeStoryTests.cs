@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using C_Framework;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -26,25 +23,26 @@ public class HomeSafeStoryTests : IDisposable
         Engine.Reset();
         Engine.DataFolder = null;
         if (Directory.Exists(data)) Directory.Delete(data, true);
+        SStartTests.ClearSingletons();
     }
 
     [Fact]
     public void LobbyHomeButtonOpensTheStoryAfterItsDownloadAndTheMenuLoadsAChapter()
     {
         Boot(Host.BootScene);
-        RunUntil(() => Engine.Find("LobbyUIForm/Button_Home") != null);
+        SStartTests.RunUntil(() => Engine.Find("LobbyUIForm/Button_Home") != null);
         Engine.Tap("Button_Home");
-        RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.HOMESAFE));
+        SStartTests.RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.HOMESAFE));
         Assert.Null(Engine.Find("StartCanvas"));
         Engine.Tap("Button_Home");
-        RunUntil(() => Engine.Find("StartCanvas/Button_Start") != null);
+        SStartTests.RunUntil(() => Engine.Find("StartCanvas/Button_Start") != null);
         Assert.Equal("HomeSafeState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
 
         Engine.Tap("Button_Start");
-        RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
         Assert.Null(Engine.Find("StartCanvas"));
         Engine.Tap("Button_1");
-        RunUntil(() => MonoSingleton<HomeSafeSceneMgr>.GetInstance().ChapterId == 1);
+        SStartTests.RunUntil(() => MonoSingleton<HomeSafeSceneMgr>.GetInstance().ChapterId == 1);
         Assert.Null(Engine.Find("ChapterCanvas"));
         Assert.NotNull(Engine.Find("HomeSprite/dd_stand(Clone)"));
         Assert.NotNull(Engine.Find("HomeSprite/phone(Clone)"));
@@ -55,9 +53,9 @@ public class HomeSafeStoryTests : IDisposable
     public void MainScreenHomeButtonOfTheCStartEntersTheSameStory()
     {
         Boot("Start");
-        RunUntil(() => Engine.Find("UI_Main/Canvas/GameObject/Button_Home") != null);
+        SStartTests.RunUntil(() => Engine.Find("UI_Main/Canvas/GameObject/Button_Home") != null);
         Engine.Tap("Button_Home");
-        RunUntil(() => Engine.Find("StartCanvas/Button_Start") != null);
+        SStartTests.RunUntil(() => Engine.Find("StartCanvas/Button_Start") != null);
         Assert.Equal("HomeSafeState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<CameraControl>());
     }
@@ -68,24 +66,24 @@ public class HomeSafeStoryTests : IDisposable
         OpenChapter(1);
         Assert.Null(Engine.Find("Canvas0/Button_Up"));
         Engine.Tap("Canvas0/Button_Down");
-        RunUntil(() => Scene.ChapterId == 2);
+        SStartTests.RunUntil(() => Scene.ChapterId == 2);
         Assert.NotNull(Engine.Find("HomeSprite/door(Clone)"));
         Assert.Null(Engine.Find("HomeSprite/phone(Clone)"));
         Engine.Tap("Canvas0/Button_Up");
-        RunUntil(() => Scene.ChapterId == 1);
+        SStartTests.RunUntil(() => Scene.ChapterId == 1);
         Assert.NotNull(Engine.Find("HomeSprite/phone(Clone)"));
 
         Engine.Tap("Canvas0/Button_Menu");
-        RunUntil(() => Engine.Find("ChapterCanvas/Button_11") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterCanvas/Button_11") != null);
         Assert.Equal(0, Scene.ChapterId);
         Assert.Null(Engine.Find("HomeSprite/phone(Clone)"));
         Engine.Tap("Button_11");
-        RunUntil(() => Scene.ChapterId == 11);
+        SStartTests.RunUntil(() => Scene.ChapterId == 11);
         Assert.Null(Engine.Find("Canvas0/Button_Down"));
         Assert.NotNull(Engine.Find("Canvas0/Button_Up"));
 
         Engine.Tap("Canvas0/Button_Back");
-        RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
+        SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
         Assert.Null(UnityEngine.Object.FindObjectOfType<HomeSafeSceneMgr>());
     }
 
@@ -94,7 +92,7 @@ public class HomeSafeStoryTests : IDisposable
     {
         OpenChapter(1);
         Engine.Tap("Canvas0/Button_Menu");
-        RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
         Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.HomeChapterUI_Click, new UIEvent { srcWidget = Engine.Find("Button_Setting") });
         Engine.RunFor(3f);
         Assert.NotNull(Engine.Find("ChapterCanvas/Button_1"));
@@ -103,7 +101,7 @@ public class HomeSafeStoryTests : IDisposable
         Scene.LoadChapter(4);
         Engine.Tick();
         Scene.LoadChapter(7);
-        RunUntil(() => Scene.ChapterId != 0);
+        SStartTests.RunUntil(() => Scene.ChapterId != 0);
         Engine.RunFor(3f);
         Assert.Equal(4, Scene.ChapterId);
         Assert.NotNull(Engine.Find("HomeSprite/water(Clone)"));
@@ -135,14 +133,14 @@ public class HomeSafeStoryTests : IDisposable
     {
         OpenChapter(2);
         Engine.Drag("dd_stand(Clone)", "door(Clone)");
-        RunUntil(() => Engine.Find("CatEyeUIForm/CatEyeButton") != null);
+        SStartTests.RunUntil(() => Engine.Find("CatEyeUIForm/CatEyeButton") != null);
         Engine.Tap("CatEyeButton");
         Assert.NotNull(Engine.Find("ChapterTwoUIForm/Panel_Bg/Button_Police"));
 
         Engine.Tap("Button_Police");
         Assert.NotNull(Engine.Find("ChapterTwoUIForm/Panel_Bg_3"));
         Assert.Null(Engine.Find("ChapterTwoUIForm/Panel_Bg"));
-        RunUntil(() => Engine.Find("ChapterTwoUIForm/Panel_Bg") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterTwoUIForm/Panel_Bg") != null);
         Engine.Tap("Button_Door");
         Assert.False(Engine.Find("Button_Police").GetComponent<UnityEngine.UI.Button>().enabled);
         Engine.Tap("Panel_Bg/Button_Back");
@@ -185,7 +183,7 @@ public class HomeSafeStoryTests : IDisposable
         OpenChapter(5);
         GameObject lili = Engine.Find("lily_zhanli_2(Clone)");
         Assert.False(lili.GetComponent<BoxCollider>().enabled);
-        RunUntil(() => lili.GetComponent<BoxCollider>().enabled);
+        SStartTests.RunUntil(() => lili.GetComponent<BoxCollider>().enabled);
         Engine.Drag("lily_zhanli_2(Clone)", "Zhuozi_03(Clone)");
         Assert.True(Vector3.Distance(new Vector3(2.4f, 3.8f, -3.6f), lili.transform.position) < 0.01f);
         Engine.Tick();
@@ -199,7 +197,7 @@ public class HomeSafeStoryTests : IDisposable
         Engine.Drag("apple(Clone)", "dd_wanteat(Clone)");
         Assert.Null(Engine.Find("HomeSprite/apple(Clone)"));
         Assert.NotNull(Engine.Find("CanvasSixEatAni/EatAni"));
-        RunUntil(() => Engine.Find("HomeSprite/dd_wanteat(Clone)") != null);
+        SStartTests.RunUntil(() => Engine.Find("HomeSprite/dd_wanteat(Clone)") != null);
         Assert.Null(Engine.Find("CanvasSixEatAni/EatAni"));
 
         Engine.Drag("battery(Clone)", "dd_wanteat(Clone)");
@@ -211,7 +209,7 @@ public class HomeSafeStoryTests : IDisposable
     public void Chapter7TheShockAndRescueEndInADialogThatCloses()
     {
         OpenChapter(7);
-        RunUntil(() => Engine.Find("Canvas7/Panel_Bg/Button_Mid") != null);
+        SStartTests.RunUntil(() => Engine.Find("Canvas7/Panel_Bg/Button_Mid") != null);
         Assert.NotNull(Engine.Find("HomeSprite/Lightning(Clone)"));
         Assert.True(Vector3.Distance(new Vector3(7f, 3.4f, -1.1f), Engine.Find("qiqi_zhanli(Clone)").transform.position) < 0.01f);
         Engine.Tap("Button_Mid");
@@ -223,7 +221,7 @@ public class HomeSafeStoryTests : IDisposable
     {
         OpenChapter(8);
         string[] items = { "corner_guard", "socket_cover", "door_stopper", "window_guard" };
-        RunUntil(() => Engine.Find("window_guard(Clone)") != null);
+        SStartTests.RunUntil(() => Engine.Find("window_guard(Clone)") != null);
         Assert.NotNull(Engine.Find("HomeSprite/Stun(Clone)"));
         Engine.Drag("corner_guard(Clone)", "HomeSprite");
         Assert.NotNull(Engine.Find("corner_guard(Clone)"));
@@ -236,7 +234,7 @@ public class HomeSafeStoryTests : IDisposable
     public void Chapter9TheBirdFlightEndsInADialogThatCloses()
     {
         OpenChapter(9);
-        RunUntil(() => Engine.Find("Canvas7/Panel_Bg/Button_Mid") != null);
+        SStartTests.RunUntil(() => Engine.Find("Canvas7/Panel_Bg/Button_Mid") != null);
         Assert.NotNull(Engine.Find("HomeSprite/bird(Clone)"));
         Engine.Tap("Button_Mid");
         Assert.Null(Engine.Find("Canvas7"));
@@ -247,10 +245,10 @@ public class HomeSafeStoryTests : IDisposable
     {
         OpenChapter(10);
         Engine.Drag("lighter(Clone)", "cake(Clone)");
-        RunUntil(() => Engine.Find("ChapterTenUIForm/Fire") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterTenUIForm/Fire") != null);
         Assert.NotNull(Engine.Find("HomeSprite/wall_black(Clone)"));
         Engine.Tap("Button_bason");
-        RunUntil(() => Engine.Find("ChapterTenUIForm/Fire") == null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterTenUIForm/Fire") == null);
 
         // Taking up another thing lights the fire again; a drop away from it puts nothing out.
         Engine.Drag("Button_miehuoqi", "Return");
@@ -274,9 +272,9 @@ public class HomeSafeStoryTests : IDisposable
         Engine.Tap("dd_wanteat(Clone)");
         Engine.RunFor(0.3f);
         Assert.NotEqual(0f, duoduo.transform.eulerAngles.y);
-        RunUntil(() => Engine.Find("Canvas11/Panel_Bg/Button_Again") != null, 60);
+        SStartTests.RunUntil(() => Engine.Find("Canvas11/Panel_Bg/Button_Again") != null, 60);
         Engine.Tap("Button_Again");
-        RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterCanvas/Button_1") != null);
         Assert.Null(Engine.Find("Canvas11"));
     }
 
@@ -288,15 +286,9 @@ public class HomeSafeStoryTests : IDisposable
     /// <summary>A new run from that first scene: fresh singletons and engine, the host's scenes and phone on the server.</summary>
     void Boot(string scene)
     {
-        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-        {
-            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
+        SStartTests.ClearSingletons();
         GameFramework.IsDown = false;
-        C_EventHandler.m_EventHandlerDict.Clear();
-        foreach (FieldInfo f in typeof(EventManager).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(C_Event)))
-            f.SetValue(null, new C_Event());
+        CStartTests.ClearCLayer();
         Engine.Reset();
         Engine.DataFolder = data;
         Host.Setup(server);
@@ -312,21 +304,9 @@ public class HomeSafeStoryTests : IDisposable
         Engine.Tick();
         Singleton<GameStateCtrl>.GetInstance().GotoState("HomeSafeState");
         Engine.Tap("Button_Start");
-        RunUntil(() => Engine.Find("ChapterCanvas/Button_" + chapter) != null);
+        SStartTests.RunUntil(() => Engine.Find("ChapterCanvas/Button_" + chapter) != null);
         Engine.Tap("Button_" + chapter);
-        RunUntil(() => Scene.ChapterId == chapter);
+        SStartTests.RunUntil(() => Scene.ChapterId == chapter);
         Assert.Empty(Engine.Exceptions);
-    }
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done, int seconds = 30)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(seconds), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
-        }
     }
 }

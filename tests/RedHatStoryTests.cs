@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -19,19 +16,8 @@ public class RedHatStoryTests : IDisposable
     public RedHatStoryTests()
     {
         m_server.Start();
-        foreach (Type type in typeof(GameFramework).Assembly.GetTypes())
-        {
-            if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
-            {
-                type.BaseType.GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            }
-        }
-        GameFramework.IsDown = false;
-        Engine.Reset();
-        Engine.DataFolder = m_data;
-        Host.Setup(m_server);
-        Engine.LoadFirstScene(Host.BootScene);
-        RunUntil(() => Engine.Find("LobbyUIForm") != null);
+        SStartTests.Boot(m_server, m_data);
+        SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
     }
 
     public void Dispose()
@@ -40,26 +26,27 @@ public class RedHatStoryTests : IDisposable
         Engine.Reset();
         Engine.DataFolder = null;
         Directory.Delete(m_data, true);
+        SStartTests.ClearSingletons();
     }
 
     [Fact]
     public void LobbyButtonDownloadsThenEntersAndTheMenuLoadsAChapter()
     {
         Engine.Tap("Button_Hat");
-        RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.REDHAT));
+        SStartTests.RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.REDHAT));
         Assert.Null(Engine.Find("RedHatStartCanvas"));
         Assert.Contains("GET /files/RedHat/RedHat.zip", m_server.Requests.ToArray());
 
         Engine.Tap("Button_Hat");
-        RunUntil(() => Engine.Find("RedHatStartCanvas") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatStartCanvas") != null);
         Assert.Equal("RedHatState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
 
         Engine.Tap("Button_Start");
-        RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
         Assert.Null(Engine.Find("RedHatStartCanvas"));
 
         Engine.Tap("Button_4");
-        RunUntil(() => Scene().ChapterId == 4);
+        SStartTests.RunUntil(() => Scene().ChapterId == 4);
         Assert.IsType<RedChapter4>(Scene().mRedChapter);
         Assert.NotNull(Engine.Find("CanvasFour"));
         Assert.NotNull(Engine.Find("HomeSprite/zhu(Clone)"));
@@ -74,23 +61,23 @@ public class RedHatStoryTests : IDisposable
         Assert.Null(Engine.Find("RedHatCommonCanvas/Button_Up"));
 
         Engine.Tap("RedHatCommonCanvas/Button_Down");
-        RunUntil(() => Scene().ChapterId == 2);
+        SStartTests.RunUntil(() => Scene().ChapterId == 2);
         Assert.IsType<RedChapter2>(Scene().mRedChapter);
         Assert.Null(Engine.Find("HomeSprite/naozhong(Clone)"));
 
         Engine.Tap("RedHatCommonCanvas/Button_Up");
-        RunUntil(() => Scene().ChapterId == 1);
+        SStartTests.RunUntil(() => Scene().ChapterId == 1);
 
         Engine.Tap("RedHatCommonCanvas/Button_Menu");
-        RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
         Assert.Equal(0, Scene().ChapterId);
         Assert.Null(Engine.Find("RedHatCommonCanvas"));
 
         // The menu's Next always opens chapter 1; its Back leaves the story.
         Engine.Tap("RedHatChapterCanvas/Button_Next");
-        RunUntil(() => Scene().ChapterId == 1);
+        SStartTests.RunUntil(() => Scene().ChapterId == 1);
         Engine.Tap("RedHatCommonCanvas/Button_Back");
-        RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
+        SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
         Assert.Contains("POST /api/userevent/add", m_server.Requests.ToArray());
     }
 
@@ -234,7 +221,7 @@ public class RedHatStoryTests : IDisposable
 
         Engine.RunFor(5.5f);
         Assert.NotNull(Engine.Find("CanvasEight"));
-        RunUntil(() => Scene().ChapterId == 9);
+        SStartTests.RunUntil(() => Scene().ChapterId == 9);
         Assert.IsType<RedChapter9>(Scene().mRedChapter);
     }
 
@@ -261,7 +248,7 @@ public class RedHatStoryTests : IDisposable
     public void Chapter10TheRiverAnimalsAnswerTheirButtonsInTurn()
     {
         OpenChapter(10);
-        RunUntil(() => Engine.Find("CanvasTen") != null);
+        SStartTests.RunUntil(() => Engine.Find("CanvasTen") != null);
         Engine.Tap("CanvasTen/Bg/tuzi");
         Assert.False(Engine.Find("CanvasTen/Bg/yu").GetComponent<UIEventScript>().enabled);
         Engine.RunFor(3.5f);
@@ -281,48 +268,36 @@ public class RedHatStoryTests : IDisposable
         OpenChapter(11);
         Assert.Null(Engine.Find("RedHatCommonCanvas/Button_Down"));
         Engine.Tap("hongtu(Clone)");
-        RunUntil(() => Engine.Find("CanvasEnd") != null);
+        SStartTests.RunUntil(() => Engine.Find("CanvasEnd") != null);
         Assert.NotNull(Engine.Find("HomeSprite/jieshu(Clone)"));
 
         Engine.Tap("CanvasEnd/Again");
-        RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
         Assert.Null(Engine.Find("CanvasEnd"));
 
         Engine.Tap("Button_11");
-        RunUntil(() => Scene().ChapterId == 11);
+        SStartTests.RunUntil(() => Scene().ChapterId == 11);
         Engine.Tap("gui(Clone)");
-        RunUntil(() => Engine.Find("CanvasEnd") != null);
+        SStartTests.RunUntil(() => Engine.Find("CanvasEnd") != null);
         Engine.Tap("CanvasEnd/Exit");
-        RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
+        SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
     }
 
     /// <summary>Enters the story from the lobby (download, then enter), starts it and opens chapter n from the menu.</summary>
     void OpenChapter(int chapter)
     {
         Engine.Tap("Button_Hat");
-        RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.REDHAT));
+        SStartTests.RunUntil(() => MonoSingleton<VersionUpdateSystem>.GetInstance().IsAssetDown(enAssetType.REDHAT));
         Engine.Tap("Button_Hat");
-        RunUntil(() => Engine.Find("RedHatStartCanvas/Image_Bg/Button_Start") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatStartCanvas/Image_Bg/Button_Start") != null);
         Engine.Tap("Button_Start");
-        RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
+        SStartTests.RunUntil(() => Engine.Find("RedHatChapterCanvas") != null);
         Engine.Tap("Button_" + chapter);
-        RunUntil(() => Scene().ChapterId == chapter);
+        SStartTests.RunUntil(() => Scene().ChapterId == chapter);
     }
 
     static RedHatSceneMgr Scene() => MonoSingleton<RedHatSceneMgr>.GetInstance();
 
     static int ActiveCount(string name) =>
         Engine.Find("HomeSprite").transform.Cast<Transform>().Count(t => t.name == name && t.gameObject.activeSelf);
-
-    /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    static void RunUntil(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
-            Engine.Tick();
-            Thread.Sleep(2);
-        }
-    }
 }

@@ -104,12 +104,12 @@ public class SStartTests
     }
 
     /// <summary>Frames until the condition holds, giving the HTTP threads real time between frames.</summary>
-    internal static void RunUntil(Func<bool> done)
+    internal static void RunUntil(Func<bool> done, int seconds = 30)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())
         {
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(seconds), "timed out; exceptions: " + string.Join(", ", Engine.Exceptions.Select(e => e.Message)));
             Engine.Tick();
             Thread.Sleep(2);
         }
