@@ -56,6 +56,8 @@ public class GameLoader : MonoSingleton<GameLoader>
 
     public void Load(Action onComplete)
     {
+        // 离开的场景的界面随场景关闭，之后才打开加载界面
+        Singleton<UIManager>.GetInstance().CloseAllForm();
         StartCoroutine(LoadScene(m_sceneName, new List<string>(m_resPaths), onComplete));
     }
 

@@ -88,6 +88,14 @@ public class UIManager : Singleton<UIManager>
         CloseForm(GetForm(GetResourcePath(formPath)));
     }
 
+    public void CloseAllForm()
+    {
+        foreach (UIFormScript form in GetForms().ToArray())
+        {
+            CloseForm(form);
+        }
+    }
+
     public EventSystem GetEventSystem()
     {
         if (m_eventSystem == null)

@@ -85,6 +85,8 @@ public class HomeSafeStoryTests : IDisposable
         Engine.Tap("Canvas0/Button_Back");
         SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
         Assert.Null(UnityEngine.Object.FindObjectOfType<HomeSafeSceneMgr>());
+        // The story's screens close with its scene.
+        Assert.Null(Engine.Find("Canvas0"));
     }
 
     [Fact]
