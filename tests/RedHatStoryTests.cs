@@ -82,7 +82,7 @@ public class RedHatStoryTests : IDisposable
     }
 
     [Fact]
-    public void Chapter1TheClickOpensTheClockAndTurningTheHandSnapsTheHour()
+    public void Chapter1TheClickOpensTheClockAndTurningTheHandPastTwelveSnapsItAndTurnsNight()
     {
         OpenChapter(1);
         Engine.Tap("naozhong(Clone)");
@@ -90,15 +90,18 @@ public class RedHatStoryTests : IDisposable
         Assert.NotNull(Engine.Find("RedHatOneUIForm/Image_Scene"));
         Assert.Null(Engine.Find("HomeSprite/naozhong(Clone)"));
         Assert.Equal(7, ClockControll.m_CurTime);
+        Assert.Equal(DayOrNight.Day, ((RedChapter1)Scene().mRedChapter).mDayOrNight);
 
+        // The hand meets the trigger Cube at twelve: the count turns even, the night plan.
         Engine.Drag("shizhen", "Cube");
-        Assert.NotEqual(7, ClockControll.m_CurTime);
+        Assert.Equal(12, ClockControll.m_CurTime);
         Assert.Equal(0f, ClockControll.hourTransform.eulerAngles.z % 30f, 3);
+        Assert.Equal(DayOrNight.Night, ((RedChapter1)Scene().mRedChapter).mDayOrNight);
         Assert.False(Scene().isShowTip);
     }
 
     [Fact]
-    public void Chapter2BrushingNeedsToothbrushCupThenHydrantAndEndsAfterThirtySeconds()
+    public void Chapter2BrushingNeedsToothbrushCupThenHydrantFrothsAndEndsAfterThirtySeconds()
     {
         OpenChapter(2);
         Engine.Tap("Button_Hydrant");
@@ -114,6 +117,8 @@ public class RedHatStoryTests : IDisposable
 
         Engine.Drag("Brushing", "XiaoHongMao");
         Assert.Null(Engine.Find("HandGuideDrag"));
+        Assert.NotNull(Engine.Find("RedHatTwoUIForm/Froth"));
+        Assert.True(Engine.Find("RedHatTwoUIForm/Dirty").GetComponent<UnityEngine.UI.Image>().color.a < 1f);
         Engine.RunFor(30f);
         Assert.Null(Engine.Find("RedHatTwoUIForm"));
     }

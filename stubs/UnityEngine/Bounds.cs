@@ -25,6 +25,12 @@ namespace UnityEngine
                 && point.z >= lo.z && point.z <= hi.z;
         }
 
+        public bool Intersects(Bounds o)
+        {
+            Vector3 lo = min, hi = max, olo = o.min, ohi = o.max;
+            return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
+        }
+
         public bool Equals(Bounds o) => center.Equals(o.center) && extents.Equals(o.extents);
         public override bool Equals(object obj) => obj is Bounds b && Equals(b);
         public override int GetHashCode() => HashCode.Combine(center, extents);

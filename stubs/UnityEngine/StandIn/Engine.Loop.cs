@@ -1,5 +1,6 @@
 // Stand-in for Unity's player loop: object registry, activation messages, Start/Update/LateUpdate/FixedUpdate/OnGUI,
-// coroutines, Invoke, deferred Destroy, scene loads. The host-facing part is in Engine.cs.
+// coroutines, Invoke, deferred Destroy, scene loads, trigger messages (OnTriggerEnter/Exit when collider bounds start or
+// stop overlapping, checked each fixed step). The host-facing part is in Engine.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,6 +32,7 @@ namespace UnityEngine.StandIn
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, Action> s_Scenes = new Dictionary<string, Action>();
         static readonly List<SceneLoad> s_Loads = new List<SceneLoad>();
+        static HashSet<(Collider, Collider)> s_Touching = new HashSet<(Collider, Collider)>();
         static float s_FixedAccum;
         static bool s_QuitSent;
         internal static string s_ActiveScene = "";
@@ -383,6 +385,7 @@ namespace UnityEngine.StandIn
                 s_FixedAccum -= Time.fixedDeltaTime;
                 Time.fixedTime += Time.fixedDeltaTime;
                 Broadcast("FixedUpdate", true);
+                RunTriggers();
             }
             RunStarts();
             s_FrameInput?.Invoke();
@@ -416,6 +419,32 @@ namespace UnityEngine.StandIn
                 if (c.m_Started || !c.m_Awoken || c.m_Destroyed || !c.MessagesEnabled || !c.m_GameObject.activeInHierarchy) continue;
                 c.m_Started = true;
                 if (Messages.Call(c, "Start") is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine, "Start");
+            }
+        }
+
+        /// <summary>Trigger physics, Unity's rule: of two active, enabled colliders one is a trigger and they belong to
+        /// different bodies, at least one a Rigidbody; bounds starting to overlap send OnTriggerEnter(other), ceasing
+        /// to (or a side gone) OnTriggerExit(other) to the scripts of each side's body (or collider) object.</summary>
+        static void RunTriggers()
+        {
+            Collider[] live = s_Components.OfType<Collider>().Where(c => !c.m_Destroyed && c.enabled && c.m_GameObject.activeInHierarchy).ToArray();
+            HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < live.Length; i++)
+                for (int j = i + 1; j < live.Length; j++)
+                    if ((live[i].isTrigger || live[j].isTrigger) && live[i].bounds.Intersects(live[j].bounds)
+                        && live[i].attachedRigidbody != live[j].attachedRigidbody) now.Add((live[i], live[j]));
+            foreach ((Collider a, Collider b) in now.Except(s_Touching).ToArray()) SendTrigger("OnTriggerEnter", a, b);
+            foreach ((Collider a, Collider b) in s_Touching.Except(now).ToArray()) SendTrigger("OnTriggerExit", a, b);
+            s_Touching = now;
+        }
+
+        static void SendTrigger(string message, Collider a, Collider b)
+        {
+            foreach ((Collider self, Collider other) in new[] { (a, b), (b, a) })
+            {
+                GameObject receiver = self.attachedRigidbody != null ? self.attachedRigidbody.m_GameObject : self.m_GameObject;
+                foreach (Component c in receiver.m_Components.ToArray())
+                    if (!c.m_Destroyed && receiver.activeInHierarchy && Messages.Find(c.GetType(), message, 1) != null) Messages.Call(c, message, other);
             }
         }
 

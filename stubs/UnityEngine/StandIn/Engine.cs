@@ -95,6 +95,7 @@ namespace UnityEngine.StandIn
             s_ActiveScene = "";
             s_FrameInput = null;
             s_FixedAccum = 0f;
+            s_Touching.Clear();
             s_QuitSent = false;
             PointerHits.Clear();
             Time.deltaTime = Time.unscaledDeltaTime = Time.time = Time.unscaledTime = Time.realtimeSinceStartup = 0f;
@@ -237,7 +238,7 @@ namespace UnityEngine.StandIn
                         if (arrive)
                         {
                             data.pointerEnter = reached;
-                            data.pointerCurrentRaycast = new RaycastResult { gameObject = reached };
+                            data.pointerCurrentRaycast = Hit(reached);
                             Dispatch<IPointerEnterHandler>(reached, h => h.OnPointerEnter(data));
                         }
                     };
@@ -247,7 +248,7 @@ namespace UnityEngine.StandIn
             Input.SetPointer(data.position, TouchPhase.Ended);
             s_FrameInput = () =>
             {
-                data.pointerCurrentRaycast = new RaycastResult { gameObject = dest };
+                data.pointerCurrentRaycast = Hit(dest);
                 Execute<IEndDragHandler>(data.pointerDrag, h => h.OnEndDrag(data));
                 Dispatch<IDropHandler>(dest, h => h.OnDrop(data));
                 Release(data, dest, false);
@@ -265,8 +266,8 @@ namespace UnityEngine.StandIn
             {
                 position = p,
                 pressPosition = p,
-                pointerCurrentRaycast = new RaycastResult { gameObject = go },
-                pointerPressRaycast = new RaycastResult { gameObject = go },
+                pointerCurrentRaycast = Hit(go),
+                pointerPressRaycast = Hit(go),
                 eligibleForClick = true,
             };
             s_FrameInput = () =>
@@ -277,6 +278,9 @@ namespace UnityEngine.StandIn
             Tick();
             return data;
         }
+
+        /// <summary>A raycast result on go, from its canvas's raycaster (enterEventCamera: the canvas camera), if any.</summary>
+        static RaycastResult Hit(GameObject go) => new RaycastResult { gameObject = go, module = go?.GetComponentInParent<GraphicRaycaster>() };
 
         static void Release(PointerEventData data, GameObject over, bool click)
         {
