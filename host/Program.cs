@@ -131,7 +131,6 @@ public static class Host
         server?.Stop();
     }
 
-    /// <summary>The names of a command line, a name with spaces in double quotes.</summary>
     /// <summary>The names of a command, split at spaces; a name with spaces is given in double quotes.</summary>
     static string[] Names(string rest) =>
         System.Text.RegularExpressions.Regex.Matches(rest, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToArray();
