@@ -141,7 +141,8 @@ public class LobbyView
                     // assigned before the first tick can run.
                     squeence = Singleton<TimerManager>.instance.AddTimer(100, -1, (seq) =>
                     {
-                        Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_RedHatUI_Update, ex);
+                        Singleton<UIEventManager>.GetInstance().DispatchUIEvent(type == enAssetType.HOMESAFE ? enUIEventID.Lobby_HomeSafeUI_Update
+                            : type == enAssetType.REDHAT ? enUIEventID.Lobby_RedHatUI_Update : enUIEventID.Lobby_HareTortoiseUI_Update, ex);
                         // The timer stops itself once the reported size reaches the total; until
                         // then it re-sends the progress event every 100 ms with the same params
                         // object, so each tick shows the latest figures.
