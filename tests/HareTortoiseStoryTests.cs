@@ -21,11 +21,7 @@ public class HareTortoiseStoryTests : IDisposable
 
     public void Dispose()
     {
-        m_server.Stop();
-        Engine.Reset();
-        Engine.DataFolder = null;
-        Directory.Delete(m_data, true);
-        SStartTests.ClearSingletons();
+        SStartTests.End(m_server, m_data);
     }
 
     [Fact]

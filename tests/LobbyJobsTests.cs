@@ -173,11 +173,7 @@ public class LobbyJobsTests
         {
             Console.SetOut(console);
             Phone.UserEventDisabled = disabled;
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-            SStartTests.ClearSingletons();
+            SStartTests.End(server, data);
         }
     }
 

@@ -224,11 +224,7 @@ public class ParentCentreTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-            SStartTests.ClearSingletons();
+            SStartTests.End(server, data);
         }
     }
 }

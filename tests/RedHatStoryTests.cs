@@ -22,11 +22,7 @@ public class RedHatStoryTests : IDisposable
 
     public void Dispose()
     {
-        m_server.Stop();
-        Engine.Reset();
-        Engine.DataFolder = null;
-        Directory.Delete(m_data, true);
-        SStartTests.ClearSingletons();
+        SStartTests.End(m_server, m_data);
     }
 
     [Fact]

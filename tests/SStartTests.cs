@@ -40,10 +40,7 @@ public class SStartTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
+            End(server, data);
         }
     }
 
@@ -73,10 +70,7 @@ public class SStartTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
+            End(server, data);
         }
     }
 
@@ -89,6 +83,17 @@ public class SStartTests
         Engine.DataFolder = dataFolder;
         Host.Setup(server);
         Engine.LoadFirstScene(Host.BootScene);
+    }
+
+    /// <summary>The end of a run: the server stopped, the engine reset, the data folder gone, and the singletons (with
+    /// the listeners they hold) dropped.</summary>
+    internal static void End(GameServer.Server server, string dataFolder)
+    {
+        server.Stop();
+        Engine.Reset();
+        Engine.DataFolder = null;
+        Directory.Delete(dataFolder, true);
+        ClearSingletons();
     }
 
     /// <summary>Drops the S layer's singletons (and the listeners they hold) so the next run starts fresh.</summary>

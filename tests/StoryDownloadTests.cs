@@ -44,11 +44,7 @@ public class StoryDownloadTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-            SStartTests.ClearSingletons();
+            SStartTests.End(server, data);
         }
     }
 
@@ -78,11 +74,7 @@ public class StoryDownloadTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-            SStartTests.ClearSingletons();
+            SStartTests.End(server, data);
         }
     }
 }

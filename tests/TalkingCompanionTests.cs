@@ -129,12 +129,7 @@ public class TalkingCompanionTests
         }
         finally
         {
-            server.Stop();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-            // The hero's listeners on the event router would outlive the run.
-            SStartTests.ClearSingletons();
+            SStartTests.End(server, data);
         }
     }
 }
