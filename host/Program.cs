@@ -77,7 +77,9 @@ public static class Host
     }
 
     static readonly string[] LobbyTapped = { "scene_ControlCenter", "scene_eyeglasses", "scene_gear_L", "scene_gear_R01", "tuijinqi",
-        "yuhangyuan", "scene_lamp_One", "scene_lamp_Two", "scene_lamp_Three", "scene_takeradish", "scene_radishgrowup", "scene_radishenergy" };
+        "yuhangyuan", "scene_lamp_One", "scene_lamp_Two", "scene_lamp_Three", "scene_takeradish", "scene_radishgrowup", "scene_radishenergy",
+        "pingmu", "anniu0", "anniu0 (1)", "anniu0 (2)", "anniu0 (3)", "RedControl", "Center", "luosiding1", "luosiding2", "luosiding3", "luosiding4",
+        "duoduodiban", "IronNail_1", "IronNail_2", "IronNail_3", "IronNail_4" };
 
     static void SceneScreen(string name)
     {

@@ -14,6 +14,8 @@ public class GameLoader : MonoSingleton<GameLoader>
     private const int HeroActorId = 1;
 
     private string m_sceneName;
+    //加载器上次加载的场景，启动时为空
+    private string m_loadedScene;
     private List<string> m_resPaths = new List<string>();
 
     //停掉进行中的加载，清空场景和资源表
@@ -56,8 +58,11 @@ public class GameLoader : MonoSingleton<GameLoader>
 
     public void Load(Action onComplete)
     {
-        // 离开的场景的界面随场景关闭，之后才打开加载界面
-        Singleton<UIManager>.GetInstance().CloseAllForm();
+        // 离开的场景的界面随场景关闭，之后才打开加载界面；启动界面由启动流程在加载完后关闭
+        if (m_loadedScene != null)
+        {
+            Singleton<UIManager>.GetInstance().CloseAllForm();
+        }
         StartCoroutine(LoadScene(m_sceneName, new List<string>(m_resPaths), onComplete));
     }
 
@@ -76,6 +81,7 @@ public class GameLoader : MonoSingleton<GameLoader>
             Singleton<EventRouter>.GetInstance().BroadCastEvent<float>("LOADING_UPDATE_PROGRESS", operation.progress / total);
             yield return null;
         }
+        m_loadedScene = sceneName;
 
         for (int i = 0; i < resPaths.Count; i++)
         {

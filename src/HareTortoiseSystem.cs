@@ -312,11 +312,14 @@ public class HareTortoiseSystem : Singleton<HareTortoiseSystem>
     //PanelSuspend右翻按钮
     private void Btn_Right_PanelSuspendEvent(UIEvent uiEvent)
     {
+        // Chapter 11 is the last chapter, so it has no next; the panel stays open.
+        if (MonoSingleton<HareTortoiseSceneMgr>.GetInstance().ChapterID >= 11)
+        {
+            return;
+        }
         //关闭当前面板
         ClosePanelSuspend();
 
-        // No upper bound is checked here, so any limit on the last chapter depends on
-        // OnLoadChapter.
         MonoSingleton<HareTortoiseSceneMgr>.GetInstance().OnLoadChapter(MonoSingleton<HareTortoiseSceneMgr>.GetInstance().ChapterID + 1);
     }
     //PanelSuspend目录按钮

@@ -29,7 +29,7 @@ public class HomeSafeState : BaseState
 
 	public override void OnStateLeave()
 	{
-        Singleton<SDKManager>.GetInstance().UmengFinishLevel("HomeSafeStayTime");
+        Singleton<SDKManager>.GetInstance().UmengFinishLevel("HomeSafeEnter");
         base.OnStateLeave();
 	}
 }

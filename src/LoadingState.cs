@@ -4,8 +4,9 @@ public class LoadingState : BaseState
 {
     public override void OnStateEnter()
     {
-        // Entering only opens the loading form. Leaving closes nothing here.
+        // Entering opens the loading form and its bar. Leaving closes nothing here.
         LoadingSystem.GetInstance().OpenLoadingFom();
+        LoadingSystem.GetInstance().OpenLoadingBarForm();
     }
     
     public override void OnStateLeave()

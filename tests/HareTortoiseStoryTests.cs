@@ -114,6 +114,10 @@ public class HareTortoiseStoryTests : IDisposable
     public void SuspendPanelStepsBackAChapterReturnsToTheMenuAndLeavesForTheLobby()
     {
         OpenChapter(11);
+        // The last chapter has no next: the panel stays open.
+        Engine.Tap("PanelSuspend/Button_Right");
+        Engine.RunFor(1f);
+        Assert.Equal(11, HareTortoiseSceneMgr.GetInstance().ChapterID);
         Engine.Tap("PanelSuspend/Button_Left");
         SStartTests.RunUntil(() => Engine.Find("PanelSuspend") != null);
         Assert.Equal(10, HareTortoiseSceneMgr.GetInstance().ChapterID);
@@ -132,6 +136,7 @@ public class HareTortoiseStoryTests : IDisposable
         Engine.Tap("PanelStart/Button_Return");
         SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "LobbyState");
         Assert.Null(Engine.Find("HareTortoiseSceneMgr"));
+        Assert.Empty(Engine.Exceptions);
     }
 
     [Fact]

@@ -22,7 +22,8 @@ public class LobbyJobsTests
             Assert.Equal((int)XiaoDuoActionId.LeftEar, HeroAction());
             Engine.Tap("tuijinqi");
             Engine.Tap("scene_gear_R01");
-            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.GearClick));
+            Engine.Tap("pingmu");
+            SStartTests.RunUntil(() => EventCodes(server).Contains((int)OperateCode.GearClick) && EventCodes(server).Contains((int)OperateCode.PingMuClick));
 
             Assert.Contains(server.UseEvents.ToArray(), e => (int)e["eventCode"] == (int)OperateCode.LeftEar
                 && (string)e["content"] == "{\"animationId\":\"25\"}");

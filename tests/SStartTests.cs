@@ -23,13 +23,19 @@ public class SStartTests
         try
         {
             List<float> progress = new List<float>();
+            bool launchUpWhileLoading = true;
             Boot(server, data);
-            Singleton<EventRouter>.GetInstance().AddEventHandler<float>("LOADING_UPDATE_PROGRESS", p => progress.Add(p));
+            Singleton<EventRouter>.GetInstance().AddEventHandler<float>("LOADING_UPDATE_PROGRESS", p =>
+            {
+                progress.Add(p);
+                launchUpWhileLoading &= Engine.Find("LaunchUIForm") != null;
+            });
             RunUntil(() => Engine.Find("LobbyUIForm") != null);
 
             Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
             Assert.NotNull(Singleton<ActorManager>.GetInstance().mHeroCharactor.modelContainer);
             Assert.Null(Engine.Find("LaunchUIForm"));
+            Assert.True(launchUpWhileLoading);
             Assert.Equal(1f, progress.Last());
             RunUntil(() => Requested(server, "POST /api/usercarrottask/1"));
             Assert.True(Requested(server, "GET /files/version.json"));

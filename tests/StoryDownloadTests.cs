@@ -35,7 +35,16 @@ public class StoryDownloadTests
             Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "HareTortoise", "manifest.json")));
 
             Engine.Tap("Button_HareTortoise");
-            SStartTests.RunUntil(() => Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "HareToroiseState");
+            HashSet<float> fills = new HashSet<float>();
+            SStartTests.RunUntil(() =>
+            {
+                GameObject bar = Engine.Find("LoadingBar/Bar/sloder");
+                if (bar != null)
+                    fills.Add(bar.GetComponent<Image>().fillAmount);
+                return Singleton<GameStateCtrl>.GetInstance().CurrentStateName == "HareToroiseState";
+            });
+            Assert.True(fills.Count > 1, "the loading bar moves");
+            Assert.Null(Engine.Find("LoadingBar"));
             Assert.Null(Engine.Find("LobbyUIForm"));
 
             HareTortoiseSceneMgr.GetInstance().OnQuit();
