@@ -115,6 +115,20 @@ public class FamilyCentreTests
     }
 
     [Fact]
+    public void ANewAccountsRestTabSavedUntouchedPostsTheAppsDefaultLengths()
+    {
+        Run(server =>
+        {
+            EnterCentre();
+            Engine.Tap("Button_Rest");
+            Engine.RunFor(0.2f);
+            Engine.Tap("Button_Save");
+            GameServer.Babies.EyeShield saved = server.Accounts.All.Single().EyeShield;
+            Assert.Equal((25, 5), (saved.RunDuration, saved.StopDuration));
+        });
+    }
+
+    [Fact]
     public void ASleepTimeReachedOpensUI_SleepAtNightUntilItIsLaterAgain()
     {
         Run(server =>
@@ -129,7 +143,7 @@ public class FamilyCentreTests
             Engine.RunFor(0.1f);
             Engine.Tap("Toggle_UsedTime_15min");
             Engine.Tap("Button_Save");
-            Assert.Equal(15, server.Babies.EyeShields.Single().RunDuration);
+            Assert.Equal(15, server.Accounts.All.Single().EyeShield.RunDuration);
             Engine.Tap("UI_FamilyCenter/Canvas/Button_Close");
             Assert.Null(Engine.Find("UI_Sleep"));
 

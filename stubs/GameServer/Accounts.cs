@@ -18,6 +18,7 @@ namespace GameServer
             public string WechatUid = "";
             public string QQOpenId = "";
             public string RefreshToken;
+            public Babies.EyeShield EyeShield;
 
             public bool IsTourist => Mobile == "" && WechatUid == "" && QQOpenId == "";
         }
@@ -57,9 +58,16 @@ namespace GameServer
         public Reply Handle(Request r)
         {
             Reply reply = Route(r);
-            if (reply != null && !string.IsNullOrEmpty(StateFile))
-                File.WriteAllText(StateFile, JsonSerializer.Serialize(m_accounts, s_json));
+            if (reply != null)
+                Save();
             return reply;
+        }
+
+        /// <summary>Writes the accounts, with their eye-shield rows, to the state file if there is one.</summary>
+        public void Save()
+        {
+            if (!string.IsNullOrEmpty(StateFile))
+                File.WriteAllText(StateFile, JsonSerializer.Serialize(m_accounts, s_json));
         }
 
         Reply Route(Request r)
@@ -86,9 +94,11 @@ namespace GameServer
             return null;
         }
 
+        /// <summary>A new account has its eye-shield row from the start, with the app's defaults (PlayerData).</summary>
         Account NewAccount()
         {
-            Account account = new Account { AccountId = "acc" + (m_accounts.Count + 1001) };
+            string id = "acc" + (m_accounts.Count + 1001);
+            Account account = new Account { AccountId = id, EyeShield = new Babies.EyeShield { EyeshieldSetId = "eye" + (m_accounts.Count + 1), AccountId = id, BeginTime = "07:00:00", EndTime = "22:00:00", RunDuration = 25, StopDuration = 5 } };
             m_accounts.Add(account);
             return account;
         }

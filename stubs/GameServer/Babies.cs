@@ -24,7 +24,6 @@ namespace GameServer
         }
 
         public readonly List<Baby> All = new List<Baby>();
-        public readonly List<EyeShield> EyeShields = new List<EyeShield>();
 
         public Baby FirstOf(string accountId) => All.FirstOrDefault(b => b.AccountId == accountId);
 
@@ -34,7 +33,7 @@ namespace GameServer
                 return r.Method == "GET" && r.Query.GetValueOrDefault("owner") == "self" ? Reply.Json(new JsonArray()) : Reply.Refuse(401, "not signed in");
             string accountId = r.Account.AccountId;
             if (r.Path == "/api/eyeshieldSets")
-                return r.Method == "GET" ? Rows(EyeShields.Where(e => e.AccountId == accountId).Select(e => e.ToJson())) : SaveEyeShield(r);
+                return r.Method == "GET" ? Rows(new[] { r.Account.EyeShield.ToJson() }) : SaveEyeShield(r);
             if (r.Path.StartsWith("/api/babies/"))
             {
                 Baby one = All.FirstOrDefault(b => b.BabyId == r.Path.Substring("/api/babies/".Length) && b.AccountId == accountId);
@@ -70,12 +69,7 @@ namespace GameServer
 
         Reply SaveEyeShield(Request r)
         {
-            EyeShield set = EyeShields.FirstOrDefault(e => e.AccountId == r.Account.AccountId);
-            if (set == null)
-            {
-                set = new EyeShield { EyeshieldSetId = "eye" + (EyeShields.Count + 1), AccountId = r.Account.AccountId };
-                EyeShields.Add(set);
-            }
+            EyeShield set = r.Account.EyeShield;
             set.BeginTime = r.Str("beginTime");
             set.EndTime = r.Str("endTime");
             set.RunDuration = r.Int("runDuration");

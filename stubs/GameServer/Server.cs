@@ -194,8 +194,15 @@ namespace GameServer
             string path = r.Path;
             if (path.StartsWith("/files/") || path.StartsWith("/audio/"))
                 return Files.Handle(r);
-            if (path.StartsWith("/api/babies") || path == "/api/eyeshieldSets")
+            if (path.StartsWith("/api/babies"))
                 return Babies.Handle(r);
+            if (path == "/api/eyeshieldSets")
+            {
+                // The eye-shield rows are kept with the accounts.
+                Reply reply = Babies.Handle(r);
+                Accounts.Save();
+                return reply;
+            }
             if (path.StartsWith("/api/usercarrottask/"))
                 return Carrot.Handle(r);
             if (path == "/api/dialogue/search" || path == "/api/knowledges/searchv2")
