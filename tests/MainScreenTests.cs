@@ -113,6 +113,18 @@ public class MainScreenTests
     }
 
     [Fact]
+    public void AVoiceAnswerSpeaksAndThePhonePlaysItsFile()
+    {
+        OnMainScreen(server =>
+        {
+            Engine.RunFor(2f);
+            Phone.Say("表演个节目");
+            RunUntil(() => Controller.CurrentMovementState == MovementState.Talk);
+            Assert.Equal("SendPlayAudio " + server.BaseUrl + "/audio/voice1.wav", Phone.Calls.Last());
+        });
+    }
+
+    [Fact]
     public void TheIdlePlayerOpensTheNewbieGuideWhoseHintsATouchCloses()
     {
         OnMainScreen(server =>

@@ -1,6 +1,8 @@
 // Stand-in for the game server: dialogue search (/api/dialogue/search) and knowledge search (/api/knowledges/searchv2).
 // Answers are worked out from the request: a song or story request gets audio URLs this server serves, other text a
 // rule-based or echoing text reply, the prompts (welcome, idle, shut up, eat carrot) a text built from the account.
+// The knowledge search answers only in the shapes the C side reads (song, story, voice, text): a performance request
+// gets a voice, a recorded performance this server serves.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,10 +58,10 @@ namespace GameServer
                         return Text("萝卜还没长好呢，再等等吧。");
                     return Answer(1, new JsonObject { ["groupType"] = 1, ["resultType"] = "animation", ["animation"] = EatAction, ["values"] = new JsonObject { ["text"] = "萝卜真好吃！今天吃了" + eaten + "根啦。" } });
             }
-            return Search(text ?? "", name);
+            return Search(text ?? "", name, r.Path == "/api/knowledges/searchv2");
         }
 
-        Reply Search(string text, string name)
+        Reply Search(string text, string name, bool knowledge)
         {
             text = text.Trim();
             if (text == "")
@@ -68,6 +70,8 @@ namespace GameServer
                 return Audio("story", Stories, text);
             if (text.Contains("歌") || Songs.Any(text.Contains))
                 return Audio("song", Songs, text);
+            if (knowledge)
+                return text.Contains("表演") ? Voice() : Text(Talk(text, name));
             if (text.Contains("跳舞") || text.Contains("跳个舞"))
                 return Answer(1, new JsonObject { ["groupType"] = 1, ["resultType"] = "animation", ["animation"] = DanceAction, ["values"] = new JsonObject { ["text"] = "看我跳舞！" } });
             if (text.Contains("表演"))
@@ -112,6 +116,8 @@ namespace GameServer
             }).ToArray();
             return Answer(1, results);
         }
+
+        Reply Voice() => Answer(1, new JsonObject { ["groupType"] = 1, ["resultType"] = "voice", ["values"] = new JsonObject { ["fileType"] = "audio", ["voice"] = m_server.BaseUrl + "/audio/voice1.wav" } });
 
         static Reply Text(string text) => Answer(3, new JsonObject { ["groupType"] = 1, ["resultType"] = "text", ["animation"] = SpeakAction, ["values"] = new JsonObject { ["fileType"] = "text", ["text"] = text } });
 
