@@ -141,10 +141,11 @@ public static class Host
         switch (command)
         {
             case "wait": Engine.RunFor(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
-            case "tap": Engine.Tap(rest); break;
+            // tap and type with no active object of that name: the OnGUI button of that label, the OnGUI text field at "x,y".
+            case "tap": if (Engine.Find(rest) != null || !GUI.Use(rest)) Engine.Tap(rest); break;
             case "drag": Engine.Drag(Names(rest)[0], Names(rest).Skip(1).ToArray()); break;
             case "key": Engine.Key(Enum.Parse<KeyCode>(rest, true)); break;
-            case "type": Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
+            case "type": if (Engine.Find(two[0]) != null || !GUI.Use(null, two[0], two.Length > 1 ? two[1] : "")) Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
             case "say": Phone.Say(rest); break;
             case "pick": Phone.Pick(rest); NativePicker.HostValue = rest; break;
             case "network": Phone.NetworkConnected = rest != "off"; break;
