@@ -1,5 +1,4 @@
-// Stand-in for DragonBones (Unity runtime): Animation, the armature's animation player. Each play of
-// an animation lasts one second of game time; playTimes -1 or 0 loops forever.
+// Stand-in for DragonBones (Unity runtime): Animation, the armature's animation player (it keeps the last one played).
 namespace DragonBones
 {
     public class Animation
@@ -11,7 +10,7 @@ namespace DragonBones
         {
             string name = animationName ?? last?.name;
             if (name == null) return null;
-            last = new AnimationState(name, playTimes, UnityEngine.Time.time);
+            last = new AnimationState(name);
             return last;
         }
     }

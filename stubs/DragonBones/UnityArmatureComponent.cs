@@ -1,4 +1,4 @@
-// Stand-in for DragonBones (Unity runtime): UnityArmatureComponent, an armature on a GameObject; it plays named animations for a time.
+// Stand-in for DragonBones (Unity runtime): UnityArmatureComponent, an armature on a GameObject; it plays named animations.
 namespace DragonBones
 {
     public class UnityArmatureComponent : UnityEngine.MonoBehaviour

@@ -1,5 +1,4 @@
-// Stand-in for Unity (UnityEngine.AssetBundle): a bundle file; its assets are looked up by name as Resources paths.
-using System;
+// Stand-in for Unity (UnityEngine.AssetBundle): a bundle file, opened and unloaded.
 using System.IO;
 
 namespace UnityEngine
@@ -20,9 +19,6 @@ namespace UnityEngine
             return request;
         }
 
-        public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
-        public Object LoadAsset(string name, Type type) => ViewLoader.Load(name, type);
-        public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
         public void Unload(bool unloadAllLoadedObjects) => m_Destroyed = true;
     }
 }

@@ -37,12 +37,6 @@ namespace UnityEngine
             position = 0f;
         }
 
-        public void Pause()
-        {
-            Sync();
-            playing = false;
-        }
-
         void Sync()
         {
             float now = Time.unscaledTime;

@@ -6,7 +6,6 @@ namespace UnityEngine
     public class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
 
         /// <summary>Scene-view lines are not drawn here.</summary>

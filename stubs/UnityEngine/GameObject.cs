@@ -19,12 +19,6 @@ namespace UnityEngine
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { Engine.EnterScene(this); }
 
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-            Engine.EnterScene(this);
-        }
-
         internal GameObject(string name, bool inScene)
         {
             this.name = name;
@@ -47,10 +41,8 @@ namespace UnityEngine
             }
         }
 
-        public bool active { get => activeInHierarchy; set => SetActive(value); }
         public string tag { get => m_Tag; set => m_Tag = value ?? "Untagged"; }
         public int layer { get; set; }
-        public bool isStatic { get; set; }
         public bool CompareTag(string tag) => m_Tag == tag;
 
         public void SetActive(bool value)
@@ -88,13 +80,6 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
             Type concrete = m_Placeholder && typeof(Component).IsAssignableFrom(type) ? Engine.ConcreteType(type) : null;
             if (concrete != null) return AddComponent(concrete);
-            return null;
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components)
-                if (c.GetType().Name == type && !c.m_Destroyed) return c;
             return null;
         }
 
@@ -140,8 +125,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public void SendMessage(string methodName) => SendMessage(methodName, null);
-
         /// <summary>Calls the named method on every MonoBehaviour of this object (Unity's SendMessage).</summary>
         public void SendMessage(string methodName, object value)
         {
@@ -151,20 +134,7 @@ namespace UnityEngine
             if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
         }
 
-        public void BroadcastMessage(string methodName, object value)
-        {
-            foreach (MonoBehaviour m in GetComponentsInChildren<MonoBehaviour>(false)) Messages.Send(m, methodName, value);
-        }
-
         public static GameObject Find(string name) => Engine.FindForScript(name);
-
-        public static GameObject FindWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {

@@ -18,15 +18,8 @@ namespace UnityEngine
         public static int touchCount => s_Touches.Length;
         public static Touch[] touches => (Touch[])s_Touches.Clone();
         public static Touch GetTouch(int index) => s_Touches[index];
-        public static bool touchSupported => true;
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool anyKey => s_Held || s_KeysDown.Count > 0;
-        public static bool anyKeyDown => s_Down || s_KeysDown.Count > 0;
         public static float GetAxis(string axisName) => 0f;
         public static bool GetKeyDown(KeyCode key) => s_KeysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => s_KeysDown.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => false;
-        public static bool GetButtonDown(string buttonName) => false;
 
         internal static void SetPointer(Vector2 p, TouchPhase phase)
         {

@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public class Physics
     {
-        public static bool Raycast(Ray ray) => RaycastAll(ray).Length > 0;
-        public static bool Raycast(Ray ray, float maxDistance) => Raycast(ray);
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) => Raycast(ray, out hitInfo, float.PositiveInfinity);
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) => Raycast(ray, out hitInfo, maxDistance, -1);
 
@@ -19,11 +17,7 @@ namespace UnityEngine
             return hits.Length > 0;
         }
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) =>
-            Raycast(new Ray(origin, direction), out hitInfo, maxDistance);
-
         public static RaycastHit[] RaycastAll(Ray ray) => RaycastAll(ray, float.PositiveInfinity, -1);
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => RaycastAll(ray, maxDistance, -1);
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
         {

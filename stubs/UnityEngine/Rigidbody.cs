@@ -6,6 +6,5 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
         public float mass { get; set; } = 1f;
-        public Vector3 velocity { get; set; }
     }
 }

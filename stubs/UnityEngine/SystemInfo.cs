@@ -7,8 +7,5 @@ namespace UnityEngine
     {
         public static string deviceUniqueIdentifier => Environment.GetEnvironmentVariable("UNITY_STANDIN_DEVICE_ID") ?? "standin-device-0001";
         public static string deviceModel => "StandIn Phone";
-        public static string deviceName => "StandIn";
-        public static string operatingSystem => "Android OS 9 / API-28";
-        public static int systemMemorySize => 4096;
     }
 }

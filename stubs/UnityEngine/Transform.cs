@@ -35,8 +35,6 @@ namespace UnityEngine
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 lossyScale => m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale);
         public Vector3 forward => rotation * new Vector3(0f, 0f, 1f);
-        public Vector3 up => rotation * new Vector3(0f, 1f, 0f);
-        public Vector3 right => rotation * new Vector3(1f, 0f, 0f);
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -53,9 +51,7 @@ namespace UnityEngine
 
         static float Div(float a, float b) => b == 0f ? 0f : a / b;
 
-        public void Translate(Vector3 translation) => position += rotation * translation;
         public void Rotate(Vector3 eulers) => m_LocalRotation = m_LocalRotation * Quaternion.Euler(eulers);
-        public void Rotate(float xAngle, float yAngle, float zAngle) => Rotate(new Vector3(xAngle, yAngle, zAngle));
         public void LookAt(Transform target) => LookAt(target.position);
 
         public void LookAt(Vector3 worldPosition)
@@ -68,17 +64,6 @@ namespace UnityEngine
         public Transform root => m_Parent == null ? this : m_Parent.root;
         public int childCount => m_Children.Count;
         public Transform GetChild(int index) => m_Children[index];
-        public int GetSiblingIndex() => m_Parent != null ? m_Parent.m_Children.IndexOf(this) : 0;
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-
-        public void SetSiblingIndex(int index)
-        {
-            if (m_Parent == null) return;
-            List<Transform> list = m_Parent.m_Children;
-            list.Remove(this);
-            list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), this);
-        }
 
         public bool IsChildOf(Transform parent)
         {
@@ -126,8 +111,6 @@ namespace UnityEngine
             }
             return t;
         }
-
-        public Transform FindChild(string n) => Find(n);
 
         public IEnumerator GetEnumerator()
         {

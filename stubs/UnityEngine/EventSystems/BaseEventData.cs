@@ -5,8 +5,5 @@ namespace UnityEngine.EventSystems
     {
         public BaseEventData(EventSystem eventSystem) { currentInputModule = eventSystem; }
         internal EventSystem currentInputModule;
-        public bool used { get; private set; }
-        public void Use() => used = true;
-        public GameObject selectedObject { get; set; }
     }
 }

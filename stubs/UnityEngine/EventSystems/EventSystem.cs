@@ -1,5 +1,4 @@
 // Stand-in for Unity (UnityEngine.EventSystems.EventSystem): the pointer state the host's taps and drags produce.
-using System.Collections.Generic;
 using UnityEngine.StandIn;
 
 namespace UnityEngine.EventSystems
@@ -28,17 +27,7 @@ namespace UnityEngine.EventSystems
             set => s_Current = value;
         }
 
-        public GameObject currentSelectedGameObject { get; private set; }
-        public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
-
         /// <summary>True while the host's pointer is on a UI object (one with a RectTransform).</summary>
-        public bool IsPointerOverGameObject() => IsPointerOverGameObject(-1);
         public bool IsPointerOverGameObject(int pointerId) => Engine.PointerHits.Exists(g => g != null && g.transform is RectTransform);
-
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
-        {
-            foreach (GameObject g in Engine.PointerHits)
-                if (g != null && g.transform is RectTransform) raycastResults.Add(new RaycastResult { gameObject = g });
-        }
     }
 }

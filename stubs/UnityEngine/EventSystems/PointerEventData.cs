@@ -3,15 +3,11 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData : BaseEventData
     {
-        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
-
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
 
-        public int pointerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 pressPosition { get; set; }
         public Vector2 delta { get; set; }
-        public InputButton button { get; set; }
         public int clickCount { get; set; }
         public bool eligibleForClick { get; set; }
         public bool dragging { get; set; }
@@ -22,7 +18,5 @@ namespace UnityEngine.EventSystems
         public RaycastResult pointerCurrentRaycast { get; set; }
         public RaycastResult pointerPressRaycast { get; set; }
         public Camera enterEventCamera => pointerCurrentRaycast.module != null ? pointerCurrentRaycast.module.eventCamera : Camera.main;
-        public Camera pressEventCamera => enterEventCamera;
-        public bool IsPointerMoving() => delta != Vector2.zero;
     }
 }

@@ -5,9 +5,5 @@ namespace UnityEngine.EventSystems
     {
         public GameObject gameObject { get; set; }
         public UnityEngine.UI.GraphicRaycaster module;
-        public float distance;
-        public Vector3 worldPosition;
-        public Vector2 screenPosition;
-        public bool isValid => gameObject != null;
     }
 }

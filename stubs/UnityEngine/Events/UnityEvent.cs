@@ -3,8 +3,6 @@ namespace UnityEngine.Events
 {
     public class UnityEvent : UnityEventBase
     {
-        public void AddListener(UnityAction call) => m_Listeners.Add(call);
-        public void RemoveListener(UnityAction call) => m_Listeners.Remove(call);
         public void Invoke()
         {
             InvokePersistent(new object[0]);

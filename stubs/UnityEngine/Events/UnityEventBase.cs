@@ -10,8 +10,6 @@ namespace UnityEngine.Events
         readonly List<PersistentCall> m_Persistent = new List<PersistentCall>();
         internal readonly List<Delegate> m_Listeners = new List<Delegate>();
 
-        public int GetPersistentEventCount() => m_Persistent.Count;
-        public void RemoveAllListeners() => m_Listeners.Clear();
 
         internal void AddPersistent(Object target, System.Reflection.MethodInfo method, bool hasArg, object arg) =>
             m_Persistent.Add(new PersistentCall { Target = target, Method = method, HasArgument = hasArg, Argument = arg });

@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UnityEngine.SceneManagement;
 
 namespace UnityEngine.StandIn
 {
@@ -218,7 +217,7 @@ namespace UnityEngine.StandIn
 
         // ---- coroutines and invokes -----------------------------------------------------------
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) return null;
             if (owner.m_GameObject == null || !owner.m_GameObject.activeInHierarchy)
@@ -226,7 +225,7 @@ namespace UnityEngine.StandIn
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine { m_Owner = owner, m_Root = routine, m_MethodName = method };
+            Coroutine c = new Coroutine { m_Owner = owner };
             c.m_Stack.Push(routine);
             s_Coroutines.Add(c);
             Step(c);
@@ -311,9 +310,6 @@ namespace UnityEngine.StandIn
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             s_Invokes.RemoveAll(i => i.Owner == (object)owner && (method == null || i.Method == method));
 
-        internal static bool IsInvoking(MonoBehaviour owner, string method) =>
-            s_Invokes.Any(i => i.Owner == (object)owner && (method == null || i.Method == method));
-
         static void RunInvokes()
         {
             foreach (Invocation i in s_Invokes.ToArray())
@@ -357,7 +353,6 @@ namespace UnityEngine.StandIn
                 foreach (GameObject root in Roots())
                     if (!root.m_DontDestroy) DestroyNow(root);
                 s_ActiveScene = name;
-                Time.levelLoadTime = Time.time;
             }
             if (s_Scenes.TryGetValue(name, out Action build))
             {
@@ -365,7 +360,6 @@ namespace UnityEngine.StandIn
                 catch (Exception e) { ReportException(e); }
             }
             else Debug.Log("Scene '" + name + "' has no registered roots: loaded as an empty placeholder.");
-            SceneManager.RaiseSceneLoaded(name, additive ? LoadSceneMode.Additive : LoadSceneMode.Single);
         }
 
         // ---- one frame ------------------------------------------------------------------------
@@ -418,7 +412,7 @@ namespace UnityEngine.StandIn
             {
                 if (c.m_Started || !c.m_Awoken || c.m_Destroyed || !c.MessagesEnabled || !c.m_GameObject.activeInHierarchy) continue;
                 c.m_Started = true;
-                if (Messages.Call(c, "Start") is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine, "Start");
+                if (Messages.Call(c, "Start") is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine);
             }
         }
 

@@ -3,11 +3,10 @@
 //
 //   Engine.Reset()                                  clean state for a new run in the same process: destroys every
 //                                                   object, clears scenes, coroutines, invokes, Time, input, loaded
-//                                                   views and PlayerPrefs-in-memory (reloaded from its file on use);
-//                                                   raises Engine.Resetting first, for other stand-ins' statics
+//                                                   views and PlayerPrefs-in-memory (reloaded from its file on use)
 //   Engine.RegisterScene(name, Action createRoots)  what a scene holds: the Action creates its root objects/scripts
 //   Engine.LoadFirstScene(name)                     loads that scene now (an unregistered scene is empty)
-//   Engine.Tick() / Tick(float dt)                  one frame of dt seconds of game time (default FrameTime = 1/30)
+//   Engine.Tick()                                   one frame of FrameTime seconds of game time (default 1/30)
 //   Engine.RunFor(float seconds)                    frames at FrameTime until that much game time has passed
 //   Engine.Find(string nameOrPath)                  an active object by name or path "a/b/c" (topmost match first:
 //                                                   last-created root, last sibling), or null
@@ -20,7 +19,6 @@
 //                                                   target reached gets pointer-enter, and pointer-exit when left
 //   Engine.Key(KeyCode key)                         the key is down for one frame
 //   Engine.SetInputText(name, text)                 sets InputField.text (onValueChanged) and ends the edit (onEndEdit)
-//   Engine.SetFocus(bool)                           sends OnApplicationFocus(bool)
 //   Engine.Screen()                                 the active objects of all scene roots (scene objects and open
 //                                                   screens) as an indented tree, with texts, input fields and toggles,
 //                                                   the clips an Animation plays, the clip an AudioSource plays, the
@@ -37,7 +35,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 namespace UnityEngine.StandIn
@@ -46,7 +43,6 @@ namespace UnityEngine.StandIn
     {
         public static float FrameTime = 1f / 30f;
         public static readonly List<Exception> Exceptions = new List<Exception>();
-        public static event Action Resetting;
         static Action s_FrameInput;
         static string s_RepoRoot, s_DataFolder;
 
@@ -82,7 +78,6 @@ namespace UnityEngine.StandIn
 
         public static void Reset()
         {
-            Resetting?.Invoke();
             foreach (GameObject root in Roots()) DestroyNow(root);
             foreach (GameObject go in s_Objects.ToArray()) DestroyNow(go);
             s_Objects.Clear();
@@ -99,14 +94,13 @@ namespace UnityEngine.StandIn
             s_QuitSent = false;
             PointerHits.Clear();
             Time.deltaTime = Time.unscaledDeltaTime = Time.time = Time.unscaledTime = Time.realtimeSinceStartup = 0f;
-            Time.fixedTime = Time.levelLoadTime = 0f;
+            Time.fixedTime = 0f;
             Time.frameCount = 0;
             Time.timeScale = 1f;
             Input.Clear();
             Application.s_QuitRequested = false;
             Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             PlayerPrefs.Unload();
-            SceneManager.ClearHandlers();
             ViewLoader.ClearCache();
             Exceptions.Clear();
         }
@@ -114,7 +108,6 @@ namespace UnityEngine.StandIn
         public static void RegisterScene(string name, Action createRoots) => s_Scenes[name] = createRoots;
         public static void LoadFirstScene(string name) => ActivateScene(name, false);
         public static void Tick() => RunFrame(FrameTime);
-        public static void Tick(float dt) => RunFrame(dt);
 
         /// <summary>Real milliseconds each frame of RunFor takes, as a player's frame does, so that work on other
         /// threads (web requests) moves on between frames.</summary>
@@ -125,8 +118,6 @@ namespace UnityEngine.StandIn
             float end = Time.unscaledTime + seconds - FrameTime * 0.5f;
             do { Tick(); System.Threading.Thread.Sleep(FrameSleepMs); } while (Time.unscaledTime < end);
         }
-
-        public static void SetFocus(bool focus) => Broadcast("OnApplicationFocus", false, focus);
 
         internal static void ReportException(Exception e)
         {

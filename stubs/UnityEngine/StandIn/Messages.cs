@@ -55,11 +55,5 @@ namespace UnityEngine.StandIn
             Invoke(target, m, m.GetParameters().Length == 0 ? new object[0] : new[] { value });
             return true;
         }
-
-        internal static object CallForResult(Object target, string name, object value)
-        {
-            MethodInfo m = Find(target.GetType(), name, -1);
-            return m == null ? null : Invoke(target, m, m.GetParameters().Length == 0 ? new object[0] : new[] { value });
-        }
     }
 }

@@ -14,10 +14,6 @@ namespace UnityEngine.UI
 
         /// <summary>With none set, the shared default UI material, as in Unity.</summary>
         public virtual Material material { get => m_Material != null ? m_Material : s_DefaultMaterial ??= new Material(); set => m_Material = value; }
-        public bool raycastTarget { get; set; } = true;
-        public RectTransform rectTransform => transform as RectTransform;
-        public Canvas canvas => GetComponentInParent<Canvas>();
         public virtual void SetNativeSize() { }
-        public virtual void SetAllDirty() { }
     }
 }

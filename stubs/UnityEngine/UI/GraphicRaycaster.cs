@@ -21,7 +21,7 @@ namespace UnityEngine.UI
         {
             foreach (GameObject g in Engine.PointerHits)
                 if (g != null && g.activeInHierarchy && g.transform.IsChildOf(transform) && g.GetComponents<Graphic>().Length > 0)
-                    resultAppendList.Add(new RaycastResult { gameObject = g, module = this, screenPosition = eventData.position });
+                    resultAppendList.Add(new RaycastResult { gameObject = g, module = this });
         }
     }
 }

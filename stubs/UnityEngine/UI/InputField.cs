@@ -21,11 +21,8 @@ namespace UnityEngine.UI
         [SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
         [SerializeField] SubmitEvent m_OnEndEdit = new SubmitEvent();
 
-        public OnChangeEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
-        public Text textComponent { get => m_TextComponent; set => m_TextComponent = value; }
         public int characterLimit { get; set; }
-        public bool isFocused => false;
 
         public string text
         {

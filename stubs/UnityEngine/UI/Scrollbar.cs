@@ -14,8 +14,6 @@ namespace UnityEngine.UI
         [SerializeField] float m_Value;
         [SerializeField] ScrollEvent m_OnValueChanged = new ScrollEvent();
 
-        public ScrollEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public float size { get; set; } = 0.2f;
 
         public float value
         {

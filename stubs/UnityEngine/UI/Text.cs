@@ -8,7 +8,6 @@ namespace UnityEngine.UI
         public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
         public TextAnchor alignment { get; set; }
         public int fontSize { get; set; } = 14;
-        public bool supportRichText { get; set; } = true;
 
         /// <summary>Rough layout size: half an em per character, one line height per line.</summary>
         public virtual float preferredWidth

@@ -18,7 +18,6 @@ namespace UnityEngine.UI
 
         public ToggleGroup group { get => m_Group; set => m_Group = value; }
         public bool isOn { get => m_IsOn; set => Set(value, true); }
-        public void SetIsOnWithoutNotify(bool value) => Set(value, false);
 
         void Set(bool value, bool notify)
         {

@@ -20,14 +20,5 @@ namespace UnityEngine.UI
         }
 
         public bool AnyTogglesOn() => Toggles().Any(t => t.isOn);
-        public IEnumerable<Toggle> ActiveToggles() => Toggles().Where(t => t.isOn);
-
-        public void SetAllTogglesOff()
-        {
-            bool allow = m_AllowSwitchOff;
-            m_AllowSwitchOff = true;
-            foreach (Toggle t in Toggles()) t.isOn = false;
-            m_AllowSwitchOff = allow;
-        }
     }
 }
