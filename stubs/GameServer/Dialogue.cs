@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Text.RegularExpressions;
 
 namespace GameServer
 {
@@ -75,26 +74,11 @@ namespace GameServer
             return Text(Talk(text, name));
         }
 
-        /// <summary>Rule-based replies to plain talk; anything else is echoed back.</summary>
+        /// <summary>A greeting is greeted back; anything else is echoed back.</summary>
         static string Talk(string text, string name)
         {
-            DateTime now = DateTime.Now;
-            Match sum = Regex.Match(text, @"(\d+)\s*(加|减|乘|\+|-|\*|×)\s*(\d+)");
-            if (sum.Success)
-            {
-                long a = long.Parse(sum.Groups[1].Value), c = long.Parse(sum.Groups[3].Value);
-                string op = sum.Groups[2].Value;
-                long result = op == "加" || op == "+" ? a + c : op == "减" || op == "-" ? a - c : a * c;
-                return a + op + c + "等于" + result + "。";
-            }
             if (text.Contains("你好") || text.Contains("hello", StringComparison.OrdinalIgnoreCase))
                 return "你好呀，" + name + "！";
-            if (text.Contains("几点") || text.Contains("时间"))
-                return "现在是" + now.Hour + "点" + now.Minute + "分。";
-            if (text.Contains("几号") || text.Contains("星期") || text.Contains("今天"))
-                return "今天是" + now.Month + "月" + now.Day + "日，星期" + "日一二三四五六"[(int)now.DayOfWeek] + "。";
-            if (text.Contains("我叫"))
-                return "你好，" + text.Substring(text.IndexOf("我叫") + 2).Trim('。', '！', ' ') + "，很高兴认识你！";
             return "你说的是“" + text + "”，我听到啦！";
         }
 

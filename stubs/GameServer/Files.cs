@@ -30,9 +30,6 @@ namespace GameServer
                 m_files[folder + "/" + folder + ".zip"] = Zip(folder + "/manifest.json", new JsonObject { ["type"] = type, ["version"] = Version }.ToJsonString());
         }
 
-        /// <summary>The version file the phone names as hotupdateDescriptionFileUrl.</summary>
-        public string VersionFileUrl => m_server.BaseUrl + "/files/version.json";
-
         public Reply Handle(Request r)
         {
             string path = r.Path;

@@ -69,7 +69,6 @@ namespace GameServer
         public readonly List<string> Requests = new List<string>();
         /// <summary>Bodies of /api/userevent/add (with the account id added).</summary>
         public readonly List<JsonObject> UseEvents = new List<JsonObject>();
-        public readonly List<JsonObject> ClientInfos = new List<JsonObject>();
         public int Polls;
 
         /// <summary>The port from GAME_SERVER_PORT, else 18080.</summary>
@@ -88,8 +87,6 @@ namespace GameServer
             Dialogue = new Dialogue(this);
             Files = new Files(this);
         }
-
-        public int Port => m_port;
 
         public string BaseUrl => "http://127.0.0.1:" + m_port;
 
@@ -203,7 +200,6 @@ namespace GameServer
             switch (path)
             {
                 case "/api/client/clientInfo":
-                    ClientInfos.Add(Recorded(r));
                     return Reply.Json(new JsonObject { ["code"] = 0 });
                 case "/api/userevent/add":
                     UseEvents.Add(Recorded(r));
