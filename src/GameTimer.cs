@@ -95,9 +95,13 @@ public class GameTimer : C_MonoSingleton<GameTimer>
         sleepDT = DateTime.ParseExact(Game.PlayerData.SleepTime, "HH:mm:ss", null);
         bool sleep = now < getUpDT || now >= sleepDT;
         IsDay = !sleep && now.TimeOfDay >= dayDT.TimeOfDay && now.TimeOfDay < nightDT.TimeOfDay;
-        if (!sleep && GameStartRestTime == string.Empty && (m_fCurGameTime += 5) >= Game.PlayerData.UsedTime * 60)
+        if (!sleep && GameStartRestTime == string.Empty)
         {
-            GameStartRestTime = now.ToString("yyyy-MM-dd HH:mm:ss");
+            m_fCurGameTime += 5;
+            if (m_fCurGameTime >= Game.PlayerData.UsedTime * 60)
+            {
+                GameStartRestTime = now.ToString("yyyy-MM-dd HH:mm:ss");
+            }
         }
         if (GameStartRestTime != string.Empty && now >= DateTime.Parse(GameStartRestTime).AddMinutes(Game.PlayerData.AvatarRestTime))
         {
