@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace C_Framework
@@ -7,15 +6,11 @@ namespace C_Framework
     /// Loads one AssetBundle from StreamingAssets in the background. C_ResMgr does not poll bundle
     /// loaders, so this one watches its own request on C_App.onUpdate and calls its callbacks when done.
     /// </summary>
-    public class C_AssetBundleLoader : C_IResLoader
+    public class C_AssetBundleLoader : C_BaseResLoader
     {
         private AssetBundleCreateRequest m_Request;
-        private List<C_VoidDelegate.WithObjectParamList> m_LoadDoneList = new List<C_VoidDelegate.WithObjectParamList>();
-        private List<object[]> m_ParamLists = new List<object[]>();
 
-        public string Name { get; set; }
-
-        public object Current
+        public override object Current
         {
             get { return null; }
         }
@@ -37,45 +32,17 @@ namespace C_Framework
             }
         }
 
-        public bool MoveNext()
-        {
-            return !IsDone();
-        }
-
-        public void Reset()
-        {
-        }
-
-        public bool IsDone()
+        public override bool IsDone()
         {
             return m_Request.isDone;
         }
 
-        public void LoadDoneCallback()
-        {
-            for (int i = 0; i < m_LoadDoneList.Count; i++)
-            {
-                m_LoadDoneList[i](GetResObj(), m_ParamLists[i]);
-            }
-            m_LoadDoneList.Clear();
-            m_ParamLists.Clear();
-        }
-
-        public void AddLoadDoneCallback(C_VoidDelegate.WithObjectParamList loadResDone, params object[] paramList)
-        {
-            if (loadResDone != null)
-            {
-                m_LoadDoneList.Add(loadResDone);
-                m_ParamLists.Add(paramList);
-            }
-        }
-
-        public Object GetResObj()
+        public override Object GetResObj()
         {
             return m_Request.assetBundle;
         }
 
-        public void Unload()
+        public override void Unload()
         {
             if (m_Request.assetBundle != null)
             {

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace C_Framework
@@ -8,15 +7,11 @@ namespace C_Framework
     /// construction. The callbacks are called only by LoadDoneCallback (C_ResMgr.Update calls it once
     /// for an asynchronous request).
     /// </summary>
-    public class C_ResourceLoader : C_IResLoader
+    public class C_ResourceLoader : C_BaseResLoader
     {
         private Object m_ResObj;
-        private List<C_VoidDelegate.WithObjectParamList> m_LoadDoneList = new List<C_VoidDelegate.WithObjectParamList>();
-        private List<object[]> m_ParamLists = new List<object[]>();
 
-        public string Name { get; set; }
-
-        public object Current
+        public override object Current
         {
             get { return m_ResObj; }
         }
@@ -28,40 +23,12 @@ namespace C_Framework
             AddLoadDoneCallback(loadResDone, paramList);
         }
 
-        public bool MoveNext()
-        {
-            return !IsDone();
-        }
-
-        public void Reset()
-        {
-        }
-
-        public bool IsDone()
+        public override bool IsDone()
         {
             return true;
         }
 
-        public void LoadDoneCallback()
-        {
-            for (int i = 0; i < m_LoadDoneList.Count; i++)
-            {
-                m_LoadDoneList[i](m_ResObj, m_ParamLists[i]);
-            }
-            m_LoadDoneList.Clear();
-            m_ParamLists.Clear();
-        }
-
-        public void AddLoadDoneCallback(C_VoidDelegate.WithObjectParamList loadResDone, params object[] paramList)
-        {
-            if (loadResDone != null)
-            {
-                m_LoadDoneList.Add(loadResDone);
-                m_ParamLists.Add(paramList);
-            }
-        }
-
-        public Object GetResObj()
+        public override Object GetResObj()
         {
             return m_ResObj;
         }
@@ -69,7 +36,7 @@ namespace C_Framework
         /// <summary>
         /// Prefabs can't be unloaded one by one, so only the reference is dropped.
         /// </summary>
-        public void Unload()
+        public override void Unload()
         {
             m_ResObj = null;
         }
