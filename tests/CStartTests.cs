@@ -19,10 +19,7 @@ public class CStartTests
     [Fact]
     public void CStartReachesTheMainScreenAsTouristThenRefreshesTheStoredToken()
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "cstart-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("cstart", (server, data) =>
         {
             Boot(server, data);
             Engine.RunFor(4f);
@@ -51,15 +48,7 @@ public class CStartTests
             Assert.Contains("POST /api/refreshtoken", second);
             Assert.DoesNotContain("POST /api/toursignin", second);
             Assert.NotEqual(refreshToken, PlayerPrefs.GetString(PlayerPrefsData.GAME_REFRESH_TOKEN));
-        }
-        finally
-        {
-            server.Stop();
-            ClearCLayer();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-        }
+        }, End);
     }
 
     /// <summary>A new run of the program: fresh C events and engine, the host's scenes and phone on this server, Start loaded.</summary>
@@ -70,6 +59,16 @@ public class CStartTests
         Engine.DataFolder = dataFolder;
         Host.Setup(server);
         Engine.LoadFirstScene("Start");
+    }
+
+    /// <summary>The end of a run: the server stopped, the C layer cleared, the engine reset and the data folder gone.</summary>
+    internal static void End(GameServer.Server server, string dataFolder)
+    {
+        server.Stop();
+        ClearCLayer();
+        Engine.Reset();
+        Engine.DataFolder = null;
+        Directory.Delete(dataFolder, true);
     }
 
     /// <summary>What a new process starts with: no registrations and EventManager's events without old handlers

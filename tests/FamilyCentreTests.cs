@@ -244,14 +244,11 @@ public class FamilyCentreTests
     /// <summary>The C start on a fresh server and data folder, up to the main screen signed in as a tourist.</summary>
     static void Run(Action<GameServer.Server> test, string getUp = "00:00:00")
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "family-" + Guid.NewGuid().ToString("N"));
-        CStartTests.ClearCLayer();
-        Engine.Reset();
-        Engine.DataFolder = data;
-        try
+        SStartTests.OnFreshServer("family", (server, data) =>
         {
+            CStartTests.ClearCLayer();
+            Engine.Reset();
+            Engine.DataFolder = data;
             // Awake all day (asleep all day with a get-up time of 23:59:59), whatever the hour the tests run at.
             PlayerPrefs.SetString(PlayerPrefsData.GAME_GET_UP_TIME, getUp);
             PlayerPrefs.SetString(PlayerPrefsData.GAME_SLEEP_TIME, "23:59:59");
@@ -261,18 +258,13 @@ public class FamilyCentreTests
             Engine.RunFor(7f);
             test(server);
             Assert.Empty(Engine.Exceptions);
-        }
-        finally
+        }, (server, data) =>
         {
-            server.Stop();
             Phone.NetworkConnected = true;
             NativePicker.HostValue = null;
             Game.IsPause = false;
-            CStartTests.ClearCLayer();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-        }
+            CStartTests.End(server, data);
+        });
     }
 
     /// <summary>GameTimer alone on fresh PlayerPrefs; the test gets it and the key of the stored rest start.</summary>

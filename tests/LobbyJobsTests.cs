@@ -154,28 +154,24 @@ public class LobbyJobsTests
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         Console.SetOut(log);
-        GameServer.Server server = new GameServer.Server(0);
-        server.Carrot.GrowUpSeconds = carrotSeconds;
-        server.Carrot.CarrotsPerDay = carrotsPerDay;
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "lobby-" + Guid.NewGuid().ToString("N"));
         List<int> disabled = Phone.UserEventDisabled;
         Phone.UserEventDisabled = disabledEvent != 0 ? new List<int> { disabledEvent } : new List<int>();
-        try
+        SStartTests.OnFreshServer("lobby", (server, data) =>
         {
+            server.Carrot.GrowUpSeconds = carrotSeconds;
+            server.Carrot.CarrotsPerDay = carrotsPerDay;
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null && SStartTests.Requested(server, "POST /api/dialogue/search"));
             job(server);
             Assert.Empty(Engine.Exceptions);
             Assert.DoesNotContain("[engine] placeholder: UGUI/", log.ToString());
-            return log.ToString();
-        }
-        finally
+        }, (server, data) =>
         {
             Console.SetOut(console);
             Phone.UserEventDisabled = disabled;
             SStartTests.End(server, data);
-        }
+        });
+        return log.ToString();
     }
 
     static int HeroAction() => Singleton<ActorManager>.GetInstance().mHeroCharactor.behaviorAction.m_Action.actionID;

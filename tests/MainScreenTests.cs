@@ -253,24 +253,13 @@ public class MainScreenTests
     /// <summary>A fresh run of the C start on a server of its own, at 5.5 s (Main loaded, the welcome playing).</summary>
     static void OnMainScreen(Action<GameServer.Server> body)
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "cmain-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("cmain", (server, data) =>
         {
             CStartTests.Boot(server, data);
             Engine.RunFor(5.5f);
             body(server);
             Assert.Empty(Engine.Exceptions);
-        }
-        finally
-        {
-            server.Stop();
-            CStartTests.ClearCLayer();
-            Engine.Reset();
-            Engine.DataFolder = null;
-            Directory.Delete(data, true);
-        }
+        }, CStartTests.End);
     }
 
     static void RunUntil(Func<bool> done, float seconds = 15f)

@@ -212,19 +212,12 @@ public class ParentCentreTests
     /// <summary>A new run of the program on its own server and data folder, up to the lobby.</summary>
     static void Run(Action<GameServer.Server> test)
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "parent-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("parent", (server, data) =>
         {
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null && server.Requests.ToArray().Contains("POST /api/toursignin"));
             test(server);
             Assert.Empty(Engine.Exceptions);
-        }
-        finally
-        {
-            SStartTests.End(server, data);
-        }
+        });
     }
 }

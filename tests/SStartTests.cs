@@ -17,10 +17,7 @@ public class SStartTests
     [Fact]
     public void SStartReachesTheLobbyAsTouristAndStoresTheToken()
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "sstart-" + Guid.NewGuid().ToString("N"));
-        try
+        OnFreshServer("sstart", (server, data) =>
         {
             List<float> progress = new List<float>();
             bool launchUpWhileLoading = true;
@@ -43,20 +40,13 @@ public class SStartTests
             Assert.True(Requested(server, "POST /api/client/clientInfo"));
             Assert.True(Requested(server, "POST /api/dialogue/search"));
             Assert.False(string.IsNullOrEmpty(PlayerPrefs.GetString("HttpsToken")));
-        }
-        finally
-        {
-            End(server, data);
-        }
+        });
     }
 
     [Fact]
     public void NextStartRefreshesTheStoredTokenInsteadOfSigningInAgain()
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "sstart-" + Guid.NewGuid().ToString("N"));
-        try
+        OnFreshServer("sstart", (server, data) =>
         {
             Boot(server, data);
             RunUntil(() => Engine.Find("LobbyUIForm") != null);
@@ -73,10 +63,23 @@ public class SStartTests
             Assert.DoesNotContain("POST /api/toursignin", second);
             Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
             Assert.NotEqual(refreshToken, PlayerPrefs.GetString("RefreshTokens"));
+        });
+    }
+
+    /// <summary>One run on a fresh server stand-in and data folder: the body boots it, and the run is ended (by this
+    /// start's End unless given another) however the body leaves.</summary>
+    internal static void OnFreshServer(string name, Action<GameServer.Server, string> body, Action<GameServer.Server, string> end = null)
+    {
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        string data = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            body(server, data);
         }
         finally
         {
-            End(server, data);
+            (end ?? End)(server, data);
         }
     }
 

@@ -15,10 +15,7 @@ public class StoryDownloadTests
     [Fact]
     public void FirstTapDownloadsWithProgressNextTapEntersAndLeavingReopensTheLobby()
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("download", (server, data) =>
         {
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
@@ -50,20 +47,13 @@ public class StoryDownloadTests
             HareTortoiseSceneMgr.GetInstance().OnQuit();
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
             Assert.Equal("LobbyState", Singleton<GameStateCtrl>.GetInstance().CurrentStateName);
-        }
-        finally
-        {
-            SStartTests.End(server, data);
-        }
+        });
     }
 
     [Fact]
     public void AnInterruptedDownloadResumesFromTheBytesItHas()
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "download-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("download", (server, data) =>
         {
             byte[] package = new HttpClient().GetByteArrayAsync(server.BaseUrl + "/files/RedHat/RedHat.zip").Result;
             string cached = Path.Combine(data, "persistent", "CacheResources", "RedHat", "RedHat.zip");
@@ -80,10 +70,6 @@ public class StoryDownloadTests
 
             Assert.Equal(package, File.ReadAllBytes(cached));
             Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
-        }
-        finally
-        {
-            SStartTests.End(server, data);
-        }
+        });
     }
 }

@@ -118,18 +118,11 @@ public class TalkingCompanionTests
     /// <summary>Boots the S start on a fresh server and data folder, waits until the welcome is spoken and the hero listens, then runs the body.</summary>
     static void Run(Action<GameServer.Server> body)
     {
-        GameServer.Server server = new GameServer.Server(0);
-        server.Start();
-        string data = Path.Combine(Path.GetTempPath(), "talk-" + Guid.NewGuid().ToString("N"));
-        try
+        SStartTests.OnFreshServer("talk", (server, data) =>
         {
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Phone.Calls.Any(c => c.StartsWith("SendAIStartSpeak")) && Phone.Speaking == null && Phone.Listening);
             body(server);
-        }
-        finally
-        {
-            SStartTests.End(server, data);
-        }
+        });
     }
 }
