@@ -23,12 +23,11 @@ namespace UnityEngine
 
         internal static void SetPointer(Vector2 p, TouchPhase phase)
         {
-            Vector2 last = s_Mouse;
             s_Mouse = p;
             s_Down = phase == TouchPhase.Began;
             s_Up = phase == TouchPhase.Ended;
             s_Held = !s_Up;
-            s_Touches = new[] { new Touch { fingerId = 0, position = p, deltaPosition = s_Down ? Vector2.zero : p - last, phase = phase, tapCount = 1, deltaTime = Time.unscaledDeltaTime } };
+            s_Touches = new[] { new Touch { fingerId = 0, position = p, phase = phase, deltaTime = Time.unscaledDeltaTime } };
         }
 
         internal static void PressKey(KeyCode key) => s_KeysDown.Add(key);
@@ -40,7 +39,6 @@ namespace UnityEngine
             if (s_Up || !s_Held) { s_Up = false; s_Held = false; s_Touches = new Touch[0]; return; }
             Touch t = s_Touches[0];
             t.phase = TouchPhase.Stationary;
-            t.deltaPosition = Vector2.zero;
             s_Touches = new[] { t };
         }
 

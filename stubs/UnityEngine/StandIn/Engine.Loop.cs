@@ -377,7 +377,6 @@ namespace UnityEngine.StandIn
             while (s_FixedAccum >= Time.fixedDeltaTime && Time.fixedDeltaTime > 0f)
             {
                 s_FixedAccum -= Time.fixedDeltaTime;
-                Time.fixedTime += Time.fixedDeltaTime;
                 Broadcast("FixedUpdate", true);
                 RunTriggers();
             }

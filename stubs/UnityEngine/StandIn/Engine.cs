@@ -94,7 +94,6 @@ namespace UnityEngine.StandIn
             s_QuitSent = false;
             PointerHits.Clear();
             Time.deltaTime = Time.unscaledDeltaTime = Time.time = Time.unscaledTime = Time.realtimeSinceStartup = 0f;
-            Time.fixedTime = 0f;
             Time.frameCount = 0;
             Time.timeScale = 1f;
             Input.Clear();
@@ -223,12 +222,10 @@ namespace UnityEngine.StandIn
                         if (leave)
                         {
                             Dispatch<IPointerExitHandler>(over, h => h.OnPointerExit(data));
-                            data.pointerEnter = null;
                         }
                         Execute<IDragHandler>(data.pointerDrag, h => h.OnDrag(data));
                         if (arrive)
                         {
-                            data.pointerEnter = reached;
                             data.pointerCurrentRaycast = Hit(reached);
                             Dispatch<IPointerEnterHandler>(reached, h => h.OnPointerEnter(data));
                         }
@@ -258,13 +255,11 @@ namespace UnityEngine.StandIn
                 position = p,
                 pressPosition = p,
                 pointerCurrentRaycast = Hit(go),
-                pointerPressRaycast = Hit(go),
                 eligibleForClick = true,
             };
             s_FrameInput = () =>
             {
                 data.pointerPress = Dispatch<IPointerDownHandler>(go, h => h.OnPointerDown(data)) ?? HandlerObject<IPointerClickHandler>(go);
-                data.rawPointerPress = go;
             };
             Tick();
             return data;
@@ -278,7 +273,6 @@ namespace UnityEngine.StandIn
             Execute<IPointerUpHandler>(data.pointerPress, h => h.OnPointerUp(data));
             if (click && data.eligibleForClick && data.pointerPress != null && HandlerObject<IPointerClickHandler>(over) == data.pointerPress)
             {
-                data.clickCount = 1;
                 Execute<IPointerClickHandler>(data.pointerPress, h => h.OnPointerClick(data));
             }
             data.pointerPress = null;

@@ -22,7 +22,6 @@ namespace UnityEngine.UI
         [SerializeField] SubmitEvent m_OnEndEdit = new SubmitEvent();
 
         public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
-        public int characterLimit { get; set; }
 
         public string text
         {
@@ -30,7 +29,6 @@ namespace UnityEngine.UI
             set
             {
                 value = value ?? "";
-                if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
                 if (m_Text == value) return;
                 m_Text = value;
                 if (m_TextComponent != null) m_TextComponent.text = value;
