@@ -140,14 +140,15 @@ public static class Host
     static bool Run(string command, string rest)
     {
         string[] two = rest.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        string text = two.Length > 1 ? two[1] : "";
         switch (command)
         {
             case "wait": Engine.RunFor(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
             // tap and type with no active object of that name: the OnGUI button of that label, the OnGUI text field at "x,y".
             case "tap": if (Engine.Find(rest) != null || !GUI.Use(rest)) Engine.Tap(rest); break;
-            case "drag": Engine.Drag(Names(rest)[0], Names(rest).Skip(1).ToArray()); break;
+            case "drag": { string[] names = Names(rest); Engine.Drag(names[0], names.Skip(1).ToArray()); break; }
             case "key": Engine.Key(Enum.Parse<KeyCode>(rest, true)); break;
-            case "type": if (Engine.Find(two[0]) != null || !GUI.Use(null, two[0], two.Length > 1 ? two[1] : "")) Engine.SetInputText(two[0], two.Length > 1 ? two[1] : ""); break;
+            case "type": if (Engine.Find(two[0]) != null || !GUI.Use(null, two[0], text)) Engine.SetInputText(two[0], text); break;
             case "say": Phone.Say(rest); break;
             case "pick": Phone.Pick(rest); NativePicker.HostValue = rest; break;
             case "network": Phone.NetworkConnected = rest != "off"; break;
