@@ -32,6 +32,7 @@ public static class AnimationExpand
         m_data = _data;
         // Starts no clip. It polls every update until the animation stops, then calls the
         // callback.
+        C_MonoSingleton<C_App>.Instance().onUpdate -= PlayOver;
         C_MonoSingleton<C_App>.Instance().onUpdate += PlayOver;
     }
     private static void PlayAnimation()
