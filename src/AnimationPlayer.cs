@@ -335,7 +335,7 @@ public class AnimationPlayer
         }
         else
         {
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade(info.AnimationList[0]);
             m_PropPlayer.PlayerAnimation(info.PropAnimationName);
             m_EffectPlayer.PlayerEffect(info.EffectName);
