@@ -24,6 +24,15 @@ public class BrushingSys : MonoBehaviour
     }
 
     /// <summary>
+    /// While the brush stays in the trigger, the timer keeps advancing and the dirt keeps fading.
+    /// </summary>
+    void OnTriggerStay(Collider other)
+    {
+		fadeTimeTrigger += Time.deltaTime;
+		(Singleton<RedHatChapterSys>.GetInstance().m_redHatTwoView.mGoDirty.GetComponent<Image>()).color = new Color(1,1,1, 1-(fadeTimeTrigger/(fadeTime)));
+    }
+
+    /// <summary>
     /// Leaving the trigger stops the sound and hides the froth; the dirt fade is kept.
     /// </summary>
     void OnTriggerExit(Collider other)

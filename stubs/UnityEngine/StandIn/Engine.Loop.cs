@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop: object registry, activation messages, Start/Update/LateUpdate/FixedUpdate/OnGUI,
-// coroutines, Invoke, deferred Destroy, scene loads, trigger messages (OnTriggerEnter/Exit when collider bounds start or
-// stop overlapping, checked each fixed step). The host-facing part is in Engine.cs.
+// coroutines, Invoke, deferred Destroy, scene loads, trigger messages (OnTriggerEnter/Stay/Exit when collider bounds start,
+// keep or stop overlapping, checked each fixed step). The host-facing part is in Engine.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -416,8 +416,9 @@ namespace UnityEngine.StandIn
         }
 
         /// <summary>Trigger physics, Unity's rule: of two active, enabled colliders one is a trigger and they belong to
-        /// different bodies, at least one a Rigidbody; bounds starting to overlap send OnTriggerEnter(other), ceasing
-        /// to (or a side gone) OnTriggerExit(other) to the scripts of each side's body (or collider) object.</summary>
+        /// different bodies, at least one a Rigidbody; bounds starting to overlap send OnTriggerEnter(other), still
+        /// overlapping on a later step OnTriggerStay(other), ceasing to (or a side gone) OnTriggerExit(other) to the scripts of
+        /// each side's body (or collider) object.</summary>
         static void RunTriggers()
         {
             Collider[] live = s_Components.OfType<Collider>().Where(c => !c.m_Destroyed && c.enabled && c.m_GameObject.activeInHierarchy).ToArray();
@@ -427,6 +428,7 @@ namespace UnityEngine.StandIn
                     if ((live[i].isTrigger || live[j].isTrigger) && live[i].bounds.Intersects(live[j].bounds)
                         && live[i].attachedRigidbody != live[j].attachedRigidbody) now.Add((live[i], live[j]));
             foreach ((Collider a, Collider b) in now.Except(s_Touching).ToArray()) SendTrigger("OnTriggerEnter", a, b);
+            foreach ((Collider a, Collider b) in now.Intersect(s_Touching).ToArray()) SendTrigger("OnTriggerStay", a, b);
             foreach ((Collider a, Collider b) in s_Touching.Except(now).ToArray()) SendTrigger("OnTriggerExit", a, b);
             s_Touching = now;
         }
