@@ -619,9 +619,17 @@ public class CAC_GlassesFree3D : MonoBehaviour {
 
 			// Output texture the plugin writes the combined image into; point filtering keeps
 			// interleaved columns from blending.
+			if(tex != null)
+			{
+				Destroy(tex);
+			}
 			tex = new Texture2D(renderTextureWidth, renderTextureHeight, TextureFormat.ARGB32, false);
 			tex.filterMode = FilterMode.Point;
 			tex.Apply();
+			if(m_3DPanelImage.material == m_3DPanelImage.defaultMaterial)
+			{
+				m_3DPanelImage.material = new Material(m_3DPanelImage.defaultMaterial);
+			}
 			m_3DPanelImage.material.mainTexture = tex;
 			// Pointers are handed to the plugin once per rebuild; old textures must not be reused
 			// after this point.

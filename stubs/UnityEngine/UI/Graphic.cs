@@ -12,8 +12,10 @@ namespace UnityEngine.UI
         public virtual Color color { get => m_Color; set => m_Color = value; }
         static Material s_DefaultMaterial;
 
-        /// <summary>With none set, the shared default UI material, as in Unity.</summary>
-        public virtual Material material { get => m_Material != null ? m_Material : s_DefaultMaterial ??= new Material(); set => m_Material = value; }
+        /// <summary>The shared default UI material, as in Unity.</summary>
+        public virtual Material defaultMaterial => s_DefaultMaterial ??= new Material();
+        /// <summary>With none set, the default material.</summary>
+        public virtual Material material { get => m_Material != null ? m_Material : defaultMaterial; set => m_Material = value; }
         public virtual void SetNativeSize() { }
     }
 }
