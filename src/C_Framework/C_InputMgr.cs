@@ -25,11 +25,12 @@ namespace C_Framework
         }
         private void Update()
         {
-            foreach (string item in m_InputsDict.Keys)
+            foreach (string item in new List<string>(m_InputsDict.Keys))
             {
-                if (m_InputsDict[item] != null)
+                IInput input;
+                if (m_InputsDict.TryGetValue(item, out input) && input != null)
                 {
-                    m_InputsDict[item].OnCheckInputUpdate();
+                    input.OnCheckInputUpdate();
                 }
             }
         }
