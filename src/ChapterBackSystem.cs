@@ -84,8 +84,8 @@ public class ChapterbackView
 
     public void OpenForm(string strExitText)
     {
-        // An already-open form is reused and not opened a second time. CloseForm does not null
-        // m_Form, so after a close this branch is skipped on the next open.
+        // An already-open form is reused and not opened a second time. CloseForm nulls
+        // m_Form, so after a close the form is opened again on the next open.
         if (null == m_Form)
         {
             m_Form = Singleton<UIManager>.GetInstance().OpenForm(ChapterBackSystem.PREFABPATH_CHAPTERBACK, false, true);
@@ -108,6 +108,7 @@ public class ChapterbackView
         if(m_Form != null)
         {
             Singleton<UIManager>.GetInstance().CloseForm(m_Form);
+            m_Form = null;
         }
     }
     public void ChangeExitText(string strExitText)
