@@ -70,6 +70,7 @@ public class ChapterSystem : Singleton<ChapterSystem>
     {
         base.UnInit();
 
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_Back, OnUIBack);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CatEye, OnCatEye);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CallParent, OnCallParent);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter2_CallPolice, OnCallPolice);
@@ -82,6 +83,7 @@ public class ChapterSystem : Singleton<ChapterSystem>
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_Basin, OnBasin);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_Extinguisher, OnExtinguisher);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_Car, OnCar);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_Return, Return_OnClick);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_ComDragStart, Chapter10_ComDragStart);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_ComOnDrag, Chapter10_ComOnDrag);
         Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.Chapter10_ComDragEnd, Chapter10_ComDragEnd);
