@@ -94,6 +94,10 @@ public class ChapterTenView
             return;
         }
 
+        m_basinGo.transform.DOKill();
+        m_extinguisherGo.transform.DOKill();
+        m_carGo.transform.DOKill();
+
         // Poses are restored here because a tween or drop may have left an item moved, scaled or
         // rotated.
         m_basinGo.transform.localPosition = m_startBasinPos;            //初始化ui位置
