@@ -322,8 +322,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
 
             if (isSucceed)
             {
-                // This field is written only on success. The check below therefore reads either
-                // this reply's "0" or the value an earlier reply left behind.
+                // This field is written only on success. The check below uses this reply's result.
                 m_WeChatCode = jsonData["code"].ToString();
                  if (jsonData["data"]["account"].Contains("accountId"))
                  {
@@ -357,7 +356,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
             }
             // The persisted keys WeChatUid, WeChatnickName and PhoneAccount are shared with the
             // phone sign-in reply. Whichever sign-in finishes last wins.
-            if (m_WeChatCode == "0") {
+            if (isSucceed) {
                 Debug.LogError("ppppppppppppp  :" +m_WeChatUseInfo.wechatUid+"  2:"+ m_WeChatUseInfo.nickname + "  3:" + m_WeChatUseInfo.mobile);
                 Singleton<LobbySystem>.GetInstance().OnRefreshAccount(m_WeChatUseInfo.wechatUid, m_WeChatUseInfo.nickname, m_WeChatUseInfo.mobile);
 
@@ -384,11 +383,15 @@ public class GameDataCenter : Singleton<GameDataCenter>
         Singleton<HttpsLite>.GetInstance().HttpPostRequest(url, doneHandler, jsonData);
     }
     /// <summary>
-    /// This callback does not check the HTTP state. It parses data directly, so the reply must be
-    /// JSON even on a failed download.
+    /// This callback returns at once unless the download finished. It then parses data directly,
+    /// so a finished reply must be JSON.
     /// </summary>
     public void ResponseQQLogin(string data, HttpProc.HttpState state)
     {
+        if (state != HttpProc.HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED)
+        {
+            return;
+        }
         UseInfo useInfo = new UseInfo();
         JsonData jsonData = JsonMapper.ToObject(data);
         bool isSucceed = false;
@@ -462,8 +465,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
 
             if (isSucceed)
             {
-                // Written only on success. The "0" check further down can still see a value left
-                // by an earlier binding.
+                // Written only on success. The check further down uses this reply's result.
                 m_BindingWeChatCode = jsonData["code"].ToString();
                 if (jsonData["data"]["account"].Contains("accountId"))
                 {
@@ -491,7 +493,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
                     Singleton<HttpsConfig>.GetInstance().refreshToken = jsonData["data"]["auth"]["refreshToken"].ToString();
                 }
             }
-            if (m_BindingWeChatCode == "0")
+            if (isSucceed)
             {
                 Singleton<LobbySystem>.GetInstance().OnRefreshBindingWeChat(m_WeChatBindingInfo.wechatUid, m_WeChatBindingInfo.nickname);
                 PlayerPrefs.SetString("WeChatBindingUid", m_WeChatBindingInfo.wechatUid);
@@ -569,7 +571,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
                     Singleton<HttpsConfig>.GetInstance().refreshToken = jsonData["data"]["auth"]["refreshToken"].ToString();
                 }
             }
-            if (m_GetBindingVerificationCode == "0")
+            if (isSucceed)
             {
                 Singleton<LobbySystem>.GetInstance().OnRefreshBindingPhone(m_PhoneBindingInfo.mobile);
                 // Stored under PhoneBinding, which is separate from PhoneAccount, the key written
@@ -983,10 +985,14 @@ public class GameDataCenter : Singleton<GameDataCenter>
             Debug.LogError("33333333333333");
             if (jsonData.Contains("code"))
             {
-                // Stays unchanged on a failed download. The check below then uses whatever value
-                // an earlier reply left.
+                // Set from this reply. A failed download clears it instead, so the check below then
+                // reports failure.
                 m_GetVerificationCode = jsonData["code"].ToString();
             }
+        }
+        else
+        {
+            m_GetVerificationCode = null;
         }
         Debug.LogError("LobbySystem.GetInstance().OnAccountOpenTitle(发送);    :"+ m_GetVerificationCode);
         if (m_GetVerificationCode == "0")
@@ -1036,8 +1042,8 @@ public class GameDataCenter : Singleton<GameDataCenter>
 
             if (isSucceed)
             {
-                // Written only on success. A non-"0" value, or a leftover one, sends the flow to
-                // the invalid-code message.
+                // Written only on success. A failed reply sends the flow to the invalid-code
+                // message.
                 m_LoginVerificationCode = jsonData["code"].ToString();
                 if (jsonData["data"]["account"].Contains("accountId"))
                 {
@@ -1071,7 +1077,7 @@ public class GameDataCenter : Singleton<GameDataCenter>
                 }
                 Singleton<SDKManager>.GetInstance().SendLoginSuccess(m_PhoneUseInfo.accountId);
             }
-            if (m_LoginVerificationCode == "0")
+            if (isSucceed)
             {
                 Debug.LogError("xxxxxxxxxx  :" + m_PhoneUseInfo.wechatUid+"  2:"+m_PhoneUseInfo.nickname+"  3:"+m_PhoneUseInfo.mobile);
                 Singleton<LobbySystem>.GetInstance().OnRefreshAccount(m_PhoneUseInfo.wechatUid,m_PhoneUseInfo.nickname,m_PhoneUseInfo.mobile);
@@ -1171,8 +1177,11 @@ public class GameDataCenter : Singleton<GameDataCenter>
                 }
             }
         }
-        // Runs even when the download failed. In that case the stored code comes from an earlier
-        // save.
+        else
+        {
+            m_SubmitBabyCode = null;
+        }
+        // Runs even when the download failed. In that case the stored code is cleared first.
         if (m_SubmitBabyCode == "0")
         {
             Singleton<LobbySystem>.GetInstance().OnSaveBabyInfo(m_BabyInfo);
@@ -1351,9 +1360,12 @@ public class GameDataCenter : Singleton<GameDataCenter>
     //请求当前正在使用的宝宝
     public void ResponseCurUseBabyInfo(string data, HttpProc.HttpState state)
     {
-        // Reset before the state check. A network failure still passes an empty BabyInfo to the
-        // lobby below.
-        m_BabyInfo = new BabyInfo();
+        // Reset only for a finished download or when no profile exists yet, so a network failure
+        // passes the known profile to the lobby below.
+        if (m_BabyInfo == null || state == HttpProc.HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED)
+        {
+            m_BabyInfo = new BabyInfo();
+        }
         if (state == HttpProc.HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED)
         {
             JsonData jsonData = JsonMapper.ToObject(data);

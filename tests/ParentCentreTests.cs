@@ -39,6 +39,14 @@ public class ParentCentreTests
             Assert.Null(Engine.Find(Account + "AlreadyIn_Image_Bg"));
             Assert.Null(Phone.LoggedInUser);
             Assert.False(PlayerPrefs.HasKey("PhoneAccount"));
+
+            // A wrong code after that sign-in is refused, not taken for the earlier success.
+            string wrong = server.Accounts.CaptchaFor("13800001234") == "1111" ? "2222" : "1111";
+            Engine.SetInputText(Account + "Login/InputField_Phone", "13800001234");
+            Engine.SetInputText(Account + "Login/InputField_VerificationCode", wrong);
+            Engine.Tap(Account + "Login/Button_Login");
+            SStartTests.RunUntil(() => TextOf(Account + "Panel/TitleImage/Text") == "验证码失效，请重新获取");
+            Assert.Null(Engine.Find(Account + "AlreadyIn_Image_Bg"));
         });
     }
 
