@@ -120,6 +120,11 @@ public class HareTortoiseChapter2 : HomeChapter
         {
             Singleton<TimerManager>.GetInstance().RemoveTimer(m_timerManagers[i]);
         }
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter2_Friday, Btn_Friday_ClickEvent);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter2_Saturday, Btn_Saturday_ClickEvent);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter2_One, Btn_PanelWin3One_ClickEvent);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter2_Two, Btn_PanelWin3Two_ClickEvent);
+        Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter2_Three, Btn_PanelWin3Three_ClickEvent);
     }
 
     public override void OnFocus(bool focus)
