@@ -93,7 +93,7 @@ public class HareTortoiseChapter3 : HomeChapter
                 for (int i = 0; i < 10; i++)
                 {
                     m_formWin1.formWidgets[i].GetComponent<UIEventScript>().SetUIEvent(enUIEventType.Enter, enUIEventID.HareTortoise_Chapter3_Enter, new stUIEventParams { tag = i });
-                    m_formWin1.formWidgets[i].GetComponent<UIEventScript>().SetUIEvent(enUIEventType.Drag, enUIEventID.HareTortoise_Chapter3_Drag, new stUIEventParams { tag = i });
+                    m_formWin1.formWidgets[i].GetComponent<UIEventScript>().SetUIEvent(enUIEventType.DragStart, enUIEventID.HareTortoise_Chapter3_Drag, new stUIEventParams { tag = i });
                 }
             }
         }
@@ -136,9 +136,9 @@ public class HareTortoiseChapter3 : HomeChapter
         if (m_point == uIEvent.eventParams.tag - 1)
         {
             m_point = uIEvent.eventParams.tag;
-            // Reaching point 1 completes the trace, so the listeners are removed before the win
+            // Reaching point 9, the last, completes the trace, so the listeners are removed before the win
             // sequence starts and it cannot fire twice.
-            if (m_point == 1)
+            if (m_point == 9)
             {
                 Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter3_Drag, Btn_TotalDrag_Event);
                 Singleton<UIEventManager>.GetInstance().RemoveUIEventListener(enUIEventID.HareTortoise_Chapter3_Enter, Btn_TotalEnter_Event);

@@ -104,6 +104,10 @@ public class HareTortoiseStoryTests : IDisposable
 
         Engine.Drag("PanelWin1/Point0", "PanelWin1/Point1");
         Engine.RunFor(1.2f);
+        Assert.Null(Engine.Find("PanelWin1/Image_After"));
+
+        Engine.Drag("PanelWin1/Point0", Enumerable.Range(1, 9).Select(i => "PanelWin1/Point" + i).ToArray());
+        Engine.RunFor(1.2f);
         Assert.NotNull(Engine.Find("PanelWin1/Image_After"));
         Engine.RunFor(2f);
         Assert.Null(Engine.Find("PanelWin1"));
