@@ -268,7 +268,7 @@ public class HareTortoiseSceneMgr : SceneMgr
         m_modelAnimationState = m_modelAnimation["RightOverturn"];
         m_modelAnimationState.speed = -1;
         m_modelAnimationState.time = m_modelAnimationState.length;
-        m_modelAnimation.Play("LeftOverturn");
+        m_modelAnimation.Play("RightOverturn");
 
         float lenght = Mathf.Max(m_sceneAnimationState.length, m_modelAnimationState.length);
 
