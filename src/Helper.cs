@@ -208,7 +208,7 @@ public class Helper : C_MonoSingleton<Helper> {
     //--------获取版本信息--------
     public void SendGetVersion()
     {
-        m_AndroidJavaObject.Call("SendGetHost");
+        m_AndroidJavaObject.Call("SendGetVersion");
     }
     public void ResponseVersionName(string result)
     {
