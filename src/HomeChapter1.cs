@@ -74,6 +74,11 @@ public abstract class HomeChapter
         if (!focus && this.mDragItem != null)
         {
             this.mDragItem.ResetPosition();
+            if (mSpriteRender != null)
+            {
+                mSpriteRender.enabled = true;
+            }
+            this.mDragItem = null;
             Singleton<ChapterSystem>.GetInstance().DragEndUIForm(Vector3.zero);
         }
     }
@@ -120,6 +125,7 @@ public class HomeChapter1 : HomeChapter
     }
     public override void OnEndDrag(SpriteItem item)
     {
+        base.OnEndDrag(item);
         if (mSpriteRender == null)
         {
             item.ResetPosition();
