@@ -241,6 +241,7 @@ public class HomeChapter8 : HomeChapter
                  Singleton<ChapterSystem>.GetInstance().OpenDragItemUIForm(lSr.sprite,item.CachedTrans.position);
              }  
              Singleton<GameObjectPool>.GetInstance().RecycleGameObject(mUISpriteObj);
+             mUISpriteObj = null;
          }
          
      }
