@@ -115,6 +115,7 @@ public class HomeChpater11 : HomeChapter {
 			item.ResetPosition();
 			return;
 		}
+		mSpriteRender.enabled = true;
 	}
 
 	public override void OnCollider (SpriteItem item)
