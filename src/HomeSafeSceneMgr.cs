@@ -448,7 +448,9 @@ public class HomeSafeSceneMgr : SceneMgr
         if (0 != chapterId)
         {
             var chapterInfo = GameDataMgr.chapterInfoDatabin.GetDataByKey(chapterId);
-            path = string.Format("{0}{1}", chapterInfo.path, chapterInfo.material);
+            path = null != chapterInfo
+                ? string.Format("{0}{1}", chapterInfo.path, chapterInfo.material)
+                : "Scenes/HomeSafe/Fbx/Materials/Floor0";
         }
         else
         {
