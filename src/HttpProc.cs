@@ -79,13 +79,15 @@ public class HttpProc
             m_httpWebRequest.Headers.Add("channel", Singleton<HttpsConfig>.GetInstance().channel);
             // GetResponse blocks this worker thread. A non-success HTTP status throws
             // WebException, which the catch turns into ERROR.
-            Stream responseStream = m_httpWebRequest.GetResponse().GetResponseStream();
-
-            StreamReader sr = new StreamReader(responseStream, Encoding.UTF8);
-
-            // The body is stored before DOWNLOAD_FINISHED is signalled, so a listener that reads
-            // GetHttpData on that signal gets the full text.
-            m_httpData = sr.ReadToEnd();
+            using (WebResponse response = m_httpWebRequest.GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            using (StreamReader sr = new StreamReader(responseStream, Encoding.UTF8))
+            {
+                // The body is stored before DOWNLOAD_FINISHED is signalled, so a listener that reads
+                // GetHttpData on that signal gets the full text.
+                m_httpData = sr.ReadToEnd();
+            }
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED;
 
             if (m_httpStateCB != null)
             {
@@ -138,9 +140,13 @@ public class HttpProc
                     httpwebrequest.Write(m_postData, 0, m_postData.Length);
                 }
             }
-            Stream responseStream = m_httpWebRequest.GetResponse().GetResponseStream();
-            StreamReader sr = new StreamReader(responseStream, Encoding.UTF8);
-            m_httpData = sr.ReadToEnd();
+            using (WebResponse response = m_httpWebRequest.GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            using (StreamReader sr = new StreamReader(responseStream, Encoding.UTF8))
+            {
+                m_httpData = sr.ReadToEnd();
+            }
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED;
 
             if (m_httpStateCB != null)
             {
@@ -192,9 +198,13 @@ public class HttpProc
                     httpwebrequest.Write(m_postData, 0, m_postData.Length);
                 }
             }
-            Stream responseStream = m_httpWebRequest.GetResponse().GetResponseStream();
-            StreamReader sr = new StreamReader(responseStream, Encoding.UTF8);
-            m_httpData = sr.ReadToEnd();
+            using (WebResponse response = m_httpWebRequest.GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            using (StreamReader sr = new StreamReader(responseStream, Encoding.UTF8))
+            {
+                m_httpData = sr.ReadToEnd();
+            }
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOAD_FINISHED;
 
             if (m_httpStateCB != null)
             {
@@ -222,6 +232,7 @@ public class HttpProc
         {
             m_myUrl = url;
             m_httpStateCB = cb;
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOADING;
             ThreadStart ts = new ThreadStart(HttpGetProc);
             Thread t = new Thread(ts);
             t.Start();
@@ -254,6 +265,7 @@ public class HttpProc
             m_myUrl = url;
             m_httpStateCB = cb;
             m_postData = postData;
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOADING;
             ThreadStart ts = new ThreadStart(HttpPostProc);
             Thread t = new Thread(ts);
             t.Start();
@@ -267,6 +279,7 @@ public class HttpProc
             m_myUrl = url;
             m_httpStateCB = cb;
             m_postData = postData;
+            m_myHttpState = HttpState.E_HTTP_STATE_DOWNLOADING;
             ThreadStart ts = new ThreadStart(HttpPutProc);
             Thread t = new Thread(ts);
             t.Start();
