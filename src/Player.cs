@@ -62,12 +62,13 @@ public class Player : C_MonoSingleton<Player>
     #region GameTimer
     /// <summary>
     /// Order matters: Create fills ModelTypeList before CreateEntity indexes it, and
-    /// PlayerController.Init runs before any state change below. Each call adds another timer
+    /// PlayerController.Init runs before any state change below. Each call keeps a single timer
     /// subscription.
     /// </summary>
     public void Init(int id, int model)
     {
         C_MonoSingleton<C_AudioMgr>.Instance().AddSoundAudioSource(PlayerAudioSource);
+        EventManager.m_Player_GameTimerStateChangeEvent.OnCallBackEventVoid -= GameTimerStateChangeCallback;
         EventManager.m_Player_GameTimerStateChangeEvent.OnCallBackEventVoid += GameTimerStateChangeCallback;
         Create(id, model);
         CreateEntity();
@@ -166,6 +167,7 @@ public class Player : C_MonoSingleton<Player>
     public override void OnDestroy()
     {
         base.OnDestroy();
+        EventManager.m_Player_GameTimerStateChangeEvent.OnCallBackEventVoid -= GameTimerStateChangeCallback;
         Entity = null;
         PlayerController = null;
         PlayerAudioSource = null;
