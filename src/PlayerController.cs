@@ -355,6 +355,13 @@ public class PlayerController : C_MonoSingleton<PlayerController>
 
     public void TalkEndCallback()
     {
+        if (m_CurPlayerAnimation == null)
+        {
+            Debug.LogError("TalkEndCallback ERROR");
+            UnlockStates("Talk");
+            C_MonoSingleton<Player>.Instance().ActiveTime = true;
+            return;
+        }
         Debug.Log("TalkEndCallback Begin type = " +  m_CurPlayerAnimation.Type);
         // C and D keep the "Talk" lock and start listening; ListenCallback then finishes them. E
         // finishes here.
@@ -464,8 +471,8 @@ public class PlayerController : C_MonoSingleton<PlayerController>
     public void Play()
     {
         m_AnimationPlayer.Play();
-        // Listening comes back only in Idle, although the setter also enables it in Listen.
-        if (CurrentMovementState == MovementState.Idle)
+        // Listening comes back in Idle or Listen, as the setter enables it.
+        if (CurrentMovementState == MovementState.Idle || CurrentMovementState == MovementState.Listen)
             C_MonoSingleton<TalkController>.Instance().AIListening = true;
     }
 }
