@@ -60,16 +60,20 @@ public class PlayerPropItem
 
     //动画序号
     public int index;
+    //当前动画开始时间
+    public float startTime = 0f;
     //动画长度
     private float _lenght = 0;
+    private int _lenghtIndex = 0;
     public float lenght
     {
         get
         {
             // 0 means not yet computed, so a clip whose length is 0 is looked up again on every
             // read.
-            if (_lenght == 0)
+            if (_lenght == 0 || _lenghtIndex != index)
             {
+                _lenghtIndex = index;
                 _lenght = Anima.GetAnimationLenght(Anima.Animations[index]);
             }
             return _lenght;
@@ -209,12 +213,13 @@ public class PropPlayer
         for (int i = 0; i < PlayList.Count; i++)
         {
             // Skips items that are already finished or whose object is inactive.
-            if (PlayList[i].lenght <= m_timer && PlayList[i].Anima.AnimationObj.gameObject.activeInHierarchy && !deletePlayList.Contains(PlayList[i].Anima))
+            if (PlayList[i].lenght <= m_timer - PlayList[i].startTime && PlayList[i].Anima.AnimationObj.gameObject.activeInHierarchy && !deletePlayList.Contains(PlayList[i].Anima))
             {
                 int index = PlayList[i].index + 1;
                 if (index < PlayList[i].Anima.Animations.Count)
                 {
                     PlayList[i].index++;
+                    PlayList[i].startTime = m_timer;
                     PlayerProp(PlayList[i].Anima, PlayList[i].index, m_PlayerProp.IsHide);
                 }
                 else
