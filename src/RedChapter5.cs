@@ -171,6 +171,7 @@ public class RedChapter5 : HomeChapter
                 Singleton<SoundManager>.GetInstance().StopOtherSound();
                 // Tapping a flower ends the dialogue early: the guide closes, sound stops and the
                 // pending dialogue steps are removed.
+                Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfFirstTalk);
                 Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfFirstTalkBack);
                 Singleton<TimerManager>.GetInstance().RemoveTimer(OnRedFirstTalkBack);
                 Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfSecondTalkBack);
