@@ -207,6 +207,7 @@ public class RedChapter8 : HomeChapter
             {
                 mDragErrorCount = 0;
                 boxIndex = 2;
+                mSpriteRender.enabled = false;
                 Box2.gameObject.SetActive(true);
                 Singleton<RedHatChapterSys>.GetInstance().m_redHatHandGuideView.CloseHandGuideDrag();
             }
@@ -230,6 +231,7 @@ public class RedChapter8 : HomeChapter
             if (Box1.gameObject.activeSelf == true && Box2.gameObject.activeSelf == true)
             {
                 mDragErrorCount = 0;
+                mSpriteRender.enabled = false;
                 Box3.gameObject.SetActive(true);
                 Singleton<RedHatChapterSys>.GetInstance().m_redHatHandGuideView.CloseHandGuideDrag();
                 // After a 1 s pause the climbing hunter walks to the stack, jumps to the window,
