@@ -250,13 +250,16 @@ public class RedChapter9 : HomeChapter
     }
 
     /// <summary>
-    /// The stone flags are not reset here; only the completion latch is, together with timers and
+    /// The stone flags and the completion latch are reset here, together with timers and
     /// Block-tagged objects.
     /// </summary>
     public override void Reverse()
     {        
         base.Reverse();
         m_isShiTou = false;
+        m_SjCount = false;
+        m_CfCount = false;
+        m_QtCount = false;
         Singleton<TimerManager>.GetInstance().RemoveTimer(mSquence);
         Singleton<TimerManager>.GetInstance().RemoveTimer(mSquence1);
         Singleton<TimerManager>.GetInstance().RemoveTimer(OnTalkOneBack);
