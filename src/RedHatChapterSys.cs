@@ -160,15 +160,16 @@ public class RedHatChapterSys : Singleton<RedHatChapterSys>
             mObjNextBtn = UITools.FindChild(mForm, "Button_Down");
         }
 
-        // Chapter numbers run from 1 to 11. Chapter 1 only hides the previous button and chapter
-        // 11 only hides the next button, so a hidden button is shown again only when a chapter
-        // from 2 to 10 is shown.
+        // Chapter numbers run from 1 to 11. Chapter 1 hides the previous button and chapter
+        // 11 hides the next button; the other arrow button is always shown.
         if (chapterId <= 1)
         {
             UITools.NewSetActive(mObjPreBtn, false);
+            UITools.NewSetActive(mObjNextBtn, true);
         }
         else if (chapterId >= 11)
         {
+            UITools.NewSetActive(mObjPreBtn, true);
             UITools.NewSetActive(mObjNextBtn, false);
         }
         else
