@@ -36,6 +36,7 @@ public class SingActorState : BehaviorBaseState
     private void SingEnd()
     {
         Debug.LogError("444444444444444444444444444444  :SingEnd()");
+        Singleton<TimerManager>.GetInstance().RemoveTimer(OnPlayTwoAnimation);
         string ss = m_behaviorAction.m_Action.animationNames[2];
         m_baseActor.PlayAnima(m_behaviorAction.m_Action.animationNames[2], m_behaviorAction.m_Action.fadeTime, false);
         float length = (m_baseActor.mAnimaBase as AnimationAdapter).animation[ss].length;
