@@ -219,8 +219,8 @@ public class SpriteItem : MonoBehaviour, IPointerClickHandler, IBeginDragHandler
 
 
     /// <summary>
-    /// The three tweens run on their own durations and delays. The move tween uses world position
-    /// while Init and Reverse set local transforms.
+    /// The three tweens run on their own durations and delays. The move tween uses local position,
+    /// as Init and Reverse set local transforms.
     /// </summary>
     public void Show()
     {
@@ -230,7 +230,7 @@ public class SpriteItem : MonoBehaviour, IPointerClickHandler, IBeginDragHandler
         mTweenerRotation = transform.DORotate(mTargetRotation, mRotationDuration);
         mTweenerRotation.SetEase(mRotationEase);
         mTweenerRotation.SetDelay(mRotationDelay);
-        mTweenerMove = transform.DOMove(mTargetPos, mPosDuration);
+        mTweenerMove = transform.DOLocalMove(mTargetPos, mPosDuration);
         mTweenerMove.SetEase(mPosEase);
         mTweenerMove.SetDelay(mPosDelay);
     }
@@ -251,7 +251,7 @@ public class SpriteItem : MonoBehaviour, IPointerClickHandler, IBeginDragHandler
             mTweenerRotation = transform.DORotate(mOrigRotation, mRotationDuration);
             mTweenerRotation.SetEase(mRotationEase);
             mTweenerRotation.SetDelay(mMaxDelay - mRotationDelay);
-            mTweenerMove = transform.DOMove(mOrigPos, mPosDuration);
+            mTweenerMove = transform.DOLocalMove(mOrigPos, mPosDuration);
             mTweenerMove.SetEase((Ease) mEntity.re_pos_type);
             mTweenerMove.SetDelay(mMaxDelay - mPosDelay);
             // Only the move tween carries the completion callback, so cleanup runs when the move
