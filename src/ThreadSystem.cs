@@ -163,6 +163,8 @@ public class ThreadSystem : Singleton<ThreadSystem>
                 return;
             }
 
+            try
+            {
             versionUpdateInfo.httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Url);
 
             if (long1 > 0)
@@ -214,6 +216,22 @@ public class ThreadSystem : Singleton<ThreadSystem>
                 }
                 time1 = System.DateTime.Now; 
 
+            }
+            }
+            catch (Exception e)
+            {
+                Debug.LogError("下载失败    " + lastUrl + "    " + e.Message);
+                if (versionUpdateInfo.stream != null)
+                {
+                    versionUpdateInfo.stream.Close();
+                }
+                versionUpdateInfo.fileStream.Close();
+                if (versionUpdateInfo.httpWebRequest != null)
+                {
+                    versionUpdateInfo.httpWebRequest.Abort();
+                }
+                versionUpdateInfo.downState = enDownState.None;
+                return;
             }
             if (versionUpdateInfo.stream != null)
             {

@@ -72,4 +72,23 @@ public class StoryDownloadTests
             Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
         });
     }
+
+    [Fact]
+    public void ADownloadThatFailsWithTheServerDownIsTakenUpAgainByTheNextTap()
+    {
+        SStartTests.OnFreshServer("download", (server, data) =>
+        {
+            SStartTests.Boot(server, data);
+            SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            server.Stop();
+            Engine.Tap("Button_Hat");
+            SStartTests.RunUntil(() => !VersionUpdateSystem.GetInstance().IsDowning(enAssetType.REDHAT));
+            Assert.False(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
+
+            server.Start();
+            Engine.Tap("Button_Hat");
+            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
+            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
+        });
+    }
 }
