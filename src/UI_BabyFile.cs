@@ -223,9 +223,9 @@ public class UI_BabyFile : C_BaseUI
         //几个月
         int month = age.Days % 365;
 
-        // Over half a year beyond the whole years shows the half-year text; e.g. 1.6 years = 584
+        // From one year on, over half a year beyond the whole years shows the half-year text; e.g. 1.6 years = 584
         // days, 219 left, shows "1 and a half".
-        if (month > 182)
+        if (year > 0 && month > 182)
         {
             m_Text_Age.text = string.Format(C_Localization.GetLocalization("LOACAL_BABYFILE_AGE_HALF"), year);
         }
