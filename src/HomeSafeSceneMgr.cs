@@ -223,7 +223,7 @@ public class HomeSafeSceneMgr : SceneMgr
         mModelState = mModelAnim["RightOverturn"];
         mModelState.speed = -1.0f;
         mModelState.time = mModelState.length;
-        mModelAnim.Play("LeftOverturn");
+        mModelAnim.Play("RightOverturn");
 
         // Wait for whichever reversed clip is longer before showing the chapter list.
         float lenght = Mathf.Max(mSceneState.length, mModelState.length);
