@@ -134,6 +134,7 @@ public class HomeChapter3 : HomeChapter
     /// <param name="item"></param>
     public override void OnEndDrag(SpriteItem item)
     {
+        base.OnEndDrag(item);
         // A null renderer means no drag was started through the base handler, so the item just
         // snaps back.
         if (mSpriteRender == null)

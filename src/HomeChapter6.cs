@@ -103,6 +103,7 @@ public class HomeChapter6 : HomeChapter
     }
     public override void OnEndDrag(SpriteItem item)
     {
+        base.OnEndDrag(item);
         // With no target renderer there is nowhere to drop, so the item just snaps back.
         if(mSpriteRender == null)
         {

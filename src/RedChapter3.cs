@@ -305,7 +305,7 @@ public class RedChapter3 : HomeChapter
     #endregion
 
     #region override
-    public override void OnEndDrag(SpriteItem item) { }
+    public override void OnEndDrag(SpriteItem item) { base.OnEndDrag(item); }
     public override void OnCollider(SpriteItem item) { }
     #endregion
 }

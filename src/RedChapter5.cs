@@ -248,6 +248,7 @@ public class RedChapter5 : HomeChapter
 
     public override void OnEndDrag(SpriteItem item)
     {
+        base.OnEndDrag(item);
         if (mSpriteRender == null)
         {
             item.ResetPosition();
