@@ -30,6 +30,7 @@ public class ListenActorState : BehaviorBaseState
     {
         Debug.LogError("666666666666666666666  ：ListenEnd()");
         //听到话音结束 去tink 
+        Singleton<TimerManager>.GetInstance().RemoveTimer(OnPlayTwoAnimation);
 
         m_baseActor.PlayAnima(m_behaviorAction.m_Action.animationNames[2], m_behaviorAction.m_Action.fadeTime, false);
 
