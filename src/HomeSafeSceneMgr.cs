@@ -223,7 +223,7 @@ public class HomeSafeSceneMgr : SceneMgr
         mModelState = mModelAnim["RightOverturn"];
         mModelState.speed = -1.0f;
         mModelState.time = mModelState.length;
-        mModelAnim.Play("LeftOverturn");
+        mModelAnim.Play("RightOverturn");
 
         // Wait for whichever reversed clip is longer before showing the chapter list.
         float lenght = Mathf.Max(mSceneState.length, mModelState.length);
@@ -448,7 +448,9 @@ public class HomeSafeSceneMgr : SceneMgr
         if (0 != chapterId)
         {
             var chapterInfo = GameDataMgr.chapterInfoDatabin.GetDataByKey(chapterId);
-            path = string.Format("{0}{1}", chapterInfo.path, chapterInfo.material);
+            path = null != chapterInfo
+                ? string.Format("{0}{1}", chapterInfo.path, chapterInfo.material)
+                : "Scenes/HomeSafe/Fbx/Materials/Floor0";
         }
         else
         {
