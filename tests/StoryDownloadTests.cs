@@ -7,7 +7,7 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 13: a story button first downloads the story's package (HTTP with Range resume into the cache), showing the
+// A story button first downloads the story's package (HTTP with Range resume into the cache), showing the
 // progress on its own button; the next tap enters the story with the lobby closed, and leaving it opens the lobby again.
 [Collection("Engine")]
 public class StoryDownloadTests
