@@ -165,58 +165,58 @@ public class ThreadSystem : Singleton<ThreadSystem>
 
             try
             {
-            versionUpdateInfo.httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Url);
+                versionUpdateInfo.httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Url);
 
-            if (long1 > 0)
-            {
-                versionUpdateInfo.httpWebRequest.AddRange((Int32)long1);
-            }
+                if (long1 > 0)
+                {
+                    versionUpdateInfo.httpWebRequest.AddRange((Int32)long1);
+                }
 
-            if (GameFramework.IsDown)
-            {
-                return;
-            }
-
-            //开始下载
-            versionUpdateInfo.stream = versionUpdateInfo.httpWebRequest.GetResponse().GetResponseStream();
-            //缓存
-            byte[] array = new byte[1024 * 1024];
-            //上一次读取的值
-            int length = 0;
-            
-            DateTime time1 = System.DateTime.Now;
-            int tick = 0;
-
-            while (true)
-            {
                 if (GameFramework.IsDown)
                 {
                     return;
                 }
 
-                length = versionUpdateInfo.stream.Read(array, 0, 1024 * 1024);
+                //开始下载
+                versionUpdateInfo.stream = versionUpdateInfo.httpWebRequest.GetResponse().GetResponseStream();
+                //缓存
+                byte[] array = new byte[1024 * 1024];
+                //上一次读取的值
+                int length = 0;
+            
+                DateTime time1 = System.DateTime.Now;
+                int tick = 0;
+
+                while (true)
+                {
+                    if (GameFramework.IsDown)
+                    {
+                        return;
+                    }
+
+                    length = versionUpdateInfo.stream.Read(array, 0, 1024 * 1024);
                 
-                currentDownLoadSize += length;
+                    currentDownLoadSize += length;
 
-                if (length <= 0)
-                {
-                    break;
-                }
-                versionUpdateInfo.currentdownloadSize += length;
+                    if (length <= 0)
+                    {
+                        break;
+                    }
+                    versionUpdateInfo.currentdownloadSize += length;
 
-                versionUpdateInfo.fileStream.Write(array, 0, length);
+                    versionUpdateInfo.fileStream.Write(array, 0, length);
       
-                tick = (DateTime.Now - time1).Milliseconds;
+                    tick = (DateTime.Now - time1).Milliseconds;
 
-                num -= 1;
-                if(num <= 0)
-                {
-                    num = 50;
-                    versionUpdateInfo.downSpeed = (int)((float)length / tick * 1000);
+                    num -= 1;
+                    if(num <= 0)
+                    {
+                        num = 50;
+                        versionUpdateInfo.downSpeed = (int)((float)length / tick * 1000);
+                    }
+                    time1 = System.DateTime.Now; 
+
                 }
-                time1 = System.DateTime.Now; 
-
-            }
             }
             catch (Exception e)
             {
