@@ -526,6 +526,7 @@ public class RedChapter5 : HomeChapter
         base.Reverse();
         RestHuaLan();
         Singleton<RedHatChapterSys>.GetInstance().m_redHatHandGuideView.Close();
+        Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfFirstTalk);
         Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfFirstTalkBack);
         Singleton<TimerManager>.GetInstance().RemoveTimer(OnRedFirstTalkBack);
         Singleton<TimerManager>.GetInstance().RemoveTimer(OnWolfSecondTalkBack);

@@ -34,7 +34,9 @@ public class SStartTests
             Assert.Null(Engine.Find("LaunchUIForm"));
             Assert.True(launchUpWhileLoading);
             Assert.Equal(1f, progress.Last());
-            RunUntil(() => Requested(server, "POST /api/usercarrottask/1"));
+            // The lobby sends these three one after the other, each on its own HTTP thread.
+            RunUntil(() => Requested(server, "POST /api/usercarrottask/1") && Requested(server, "POST /api/client/clientInfo")
+                && Requested(server, "POST /api/dialogue/search"));
             Assert.True(Requested(server, "GET /files/version.json"));
             Assert.True(Requested(server, "POST /api/toursignin"));
             Assert.True(Requested(server, "POST /api/client/clientInfo"));

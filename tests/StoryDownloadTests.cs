@@ -25,11 +25,13 @@ public class StoryDownloadTests
             Assert.False(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.HARETORTOISE));
 
             Engine.Tap("Button_HareTortoise");
-            SStartTests.RunUntil(() => hareProgress.Count > 0 && hareProgress[hareProgress.Count - 1] == 1f);
+            string hareManifest = Path.Combine(data, "persistent", "CacheResources", "HareTortoise", "manifest.json");
+            // The bar is full once the last bytes are counted; the download thread unpacks the package after that.
+            SStartTests.RunUntil(() => hareProgress.Count > 0 && hareProgress[hareProgress.Count - 1] == 1f && File.Exists(hareManifest));
             Assert.True(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.HARETORTOISE));
             Assert.Equal(1f, Engine.Find("LobbyUIForm").GetComponent<UIFormScript>().formWidgets[16].GetComponent<Image>().fillAmount);
             Assert.True(SStartTests.Requested(server, "GET /files/HareTortoise/HareTortoise.zip"));
-            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "HareTortoise", "manifest.json")));
+            Assert.True(File.Exists(hareManifest));
 
             Engine.Tap("Button_HareTortoise");
             HashSet<float> fills = new HashSet<float>();
@@ -66,10 +68,12 @@ public class StoryDownloadTests
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
             Engine.Tap("Button_Hat");
-            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
+            string manifest = Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json");
+            // The package is written and closed, then unpacked, on the download thread after IsAssetDown turns true.
+            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT) && File.Exists(manifest));
 
             Assert.Equal(package, File.ReadAllBytes(cached));
-            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
+            Assert.True(File.Exists(manifest));
         });
     }
 
@@ -87,8 +91,9 @@ public class StoryDownloadTests
 
             server.Start();
             Engine.Tap("Button_Hat");
-            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
-            Assert.True(File.Exists(Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json")));
+            string manifest = Path.Combine(data, "persistent", "CacheResources", "RedHat", "manifest.json");
+            SStartTests.RunUntil(() => VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT) && File.Exists(manifest));
+            Assert.True(File.Exists(manifest));
         });
     }
 }
