@@ -204,9 +204,8 @@ public class AnimationPlayer
         PlayerAnimation ani = GetRandomAni(type);
         if (string.IsNullOrEmpty(ani.BGM))
         {
-            // ClampForever holds the last frame; isPlaying still drops, which
-            // onAnimationLockUpdate waits for.
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            // Once lets isPlaying drop at the clip's end, which onAnimationLockUpdate waits for.
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade(ani.AnimationList[0]);
             m_PropPlayer.PlayerAnimation(ani.PropAnimationName);
             m_EffectPlayer.PlayerEffect(ani.EffectName);
@@ -408,13 +407,13 @@ public class AnimationPlayer
     }
 
     /// <summary>
-    /// Sing needs three clips: start held once, middle looped until the audio ends, end held once
-    /// before unlocking.
+    /// Sing needs three clips: start played once, middle looped until the audio ends, end played
+    /// once before unlocking.
     /// </summary>
     public void PlayLockSing(PlayerAnimation ani)
     {
         m_SingAni = ani;
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade(m_SingAni.AnimationList[0]);
         m_PropPlayer.PlayerAnimation(GetPropNameByAnimationName(m_SingAni.AnimationList[0]));
         C_Framework.C_MonoSingleton<C_Framework.C_AudioMgr>.Instance().PlayClip(m_AudioSource, m_SingAni.BGM);
@@ -437,7 +436,7 @@ public class AnimationPlayer
     {
         if (!m_AudioSource.isPlaying)
         {
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade(m_SingAni.AnimationList[2]);
             m_PropPlayer.PlayerAnimation(GetPropNameByAnimationName(m_SingAni.AnimationList[2]));
             C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate -= onPlayLockSingUpdate2;
@@ -460,7 +459,7 @@ public class AnimationPlayer
 
     private void PlayListen()
     {
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade("ListenStart");
         C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate += onPlayListenUpdate;
     }
@@ -483,7 +482,7 @@ public class AnimationPlayer
 
     public void StopListen()
     {
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade("ListenEnd");
         C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate += onStopListenUpdate;
     }
@@ -503,7 +502,7 @@ public class AnimationPlayer
 
     private void PlayRadio()
     {
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade("RadioStart");
         m_PropPlayer.PlayerAnimation("ShouYinJiStart");
         C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate += onPlayRadioUpdate;
@@ -524,7 +523,7 @@ public class AnimationPlayer
         // Removed first so a start clip still running can't switch to the loop after the end clip
         // begins.
         C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate -= onPlayRadioUpdate;
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade("RadioEnd");
         m_PropPlayer.PlayerAnimation("ShouYinJiEnd");
         C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate += onStopRadioUpdate;
@@ -567,7 +566,7 @@ public class AnimationPlayer
 
     public void PlayC_AnimationAni(PlayerAnimation ani)
     {
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade(ani.AnimationList[0]);
         m_PropPlayer.PlayerAnimation(ani.PropAnimationName);
         m_EffectPlayer.PlayerEffect(ani.EffectName);
@@ -598,7 +597,7 @@ public class AnimationPlayer
     /// </summary>
     public void PlayD_AnimationAni(string singName)
     {
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade("RadioStart");
         m_PropPlayer.PlayerAnimation("ShouYinJiStart");
         C_Framework.C_MonoSingleton<C_Framework.C_AudioMgr>.Instance().PlayClip(m_AudioSource, "ZV_005");
@@ -620,7 +619,7 @@ public class AnimationPlayer
     {
         if (!m_AudioSource.isPlaying)
         {
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade("RadioEnd");
             m_PropPlayer.PlayerAnimation("ShouYinJiEnd");
             C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate -= onD_AnimationUpdate2;
@@ -661,7 +660,7 @@ public class AnimationPlayer
         }
         else if (_data.m_AnimaName.Count == 1 && _data.m_PropName.Count == 1)
         {
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade(_data.m_AnimaName[0]);
             if (_data.m_PropName.Count > 0)
             {
@@ -689,7 +688,7 @@ public class AnimationPlayer
     {
         // Kept in a field because the later steps read the clip and prop names.
         m_data = _data;
-        m_Animation.wrapMode = WrapMode.ClampForever;
+        m_Animation.wrapMode = WrapMode.Once;
         m_Animation.CrossFade(m_data.m_AnimaName[0]);
         m_PropPlayer.PlayerAnimation(m_data.m_PropName[0]);
         C_Framework.C_MonoSingleton<C_Framework.C_AudioMgr>.Instance().PlayClip(m_AudioSource, m_data.BGM);
@@ -711,7 +710,7 @@ public class AnimationPlayer
     {
         if (!m_AudioSource.isPlaying)
         {
-            m_Animation.wrapMode = WrapMode.ClampForever;
+            m_Animation.wrapMode = WrapMode.Once;
             m_Animation.CrossFade(m_data.m_AnimaName[2]);
             m_PropPlayer.PlayerAnimation(m_data.m_PropName[1]);
             C_Framework.C_MonoSingleton<C_Framework.C_App>.Instance().onUpdate -= onPlayerByVoiceUpdate2;

@@ -1,5 +1,6 @@
 // Stand-in for Unity (UnityEngine): Animation, the legacy animation player. Clips carry no keys here;
-// each state runs for its clip length in game time (Time.time), so isPlaying drops when a clip ends.
+// each state runs for its clip length in game time (Time.time), so isPlaying drops when a clip ends
+// (one that loops or clamps forever plays on until stopped).
 using System.Collections;
 using System.Collections.Generic;
 

@@ -33,7 +33,7 @@ namespace UnityEngine
             set { baseTime = value; syncAt = Time.time; }
         }
 
-        /// <summary>Loop and PingPong run until stopped; other modes end at the clip's end.</summary>
+        /// <summary>Loop, PingPong and ClampForever (held on its last frame) run until stopped; other modes end at the clip's end.</summary>
         internal bool playing
         {
             get { Sync(); return enabled; }
@@ -57,7 +57,7 @@ namespace UnityEngine
             if (enabled)
             {
                 baseTime += (now - syncAt) * rate;
-                bool looping = wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong;
+                bool looping = wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever;
                 if (!looping && ((rate > 0f && baseTime >= length) || (rate < 0f && baseTime <= 0f)))
                     Stop();
             }
