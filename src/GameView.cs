@@ -143,10 +143,10 @@ public class LobbyView
                     {
                         Singleton<UIEventManager>.GetInstance().DispatchUIEvent(type == enAssetType.HOMESAFE ? enUIEventID.Lobby_HomeSafeUI_Update
                             : type == enAssetType.REDHAT ? enUIEventID.Lobby_RedHatUI_Update : enUIEventID.Lobby_HareTortoiseUI_Update, ex);
-                        // The timer stops itself once the reported size reaches the total; until
-                        // then it re-sends the progress event every 100 ms with the same params
-                        // object, so each tick shows the latest figures.
-                        if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize)
+                        // The timer stops itself once the reported size reaches the total or the
+                        // download no longer runs; until then it re-sends the progress event every
+                        // 100 ms with the same params object, so each tick shows the latest figures.
+                        if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize || ex.versionUpdateInfo.downState != enDownState.Downing)
                         {
                             Singleton<TimerManager>.instance.RemoveTimer(squeence);
                         }

@@ -618,9 +618,9 @@ public class LobbySystem : Singleton<LobbySystem>
                      // The event argument is the download callback object itself, so listeners
                      // read the live progress from it on every tick.
                      Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_HomeSafeUI_Update, ex);
-                     // Polling stops when the byte counts match or the state reports End. A
-                     // download that ends early still stops the timer this way.
-                     if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize|| ex.versionUpdateInfo.downState==enDownState.End)
+                     // Polling stops when the byte counts match or the download no longer runs
+                     // (ended, failed or stopped short), so a failed download stops the timer too.
+                     if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize|| ex.versionUpdateInfo.downState!=enDownState.Downing)
                      {
                          // The timer removes itself through the captured id.
                          Singleton<TimerManager>.instance.RemoveTimer(squeence);
@@ -697,7 +697,7 @@ public class LobbySystem : Singleton<LobbySystem>
                 squeence = Singleton<TimerManager>.instance.AddTimer(100, -1, (e) =>
                 {
                     Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_RedHatUI_Update, ex);
-                    if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize)
+                    if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize || ex.versionUpdateInfo.downState != enDownState.Downing)
                     {
                         Singleton<TimerManager>.instance.RemoveTimer(squeence);
                     }
@@ -751,7 +751,7 @@ public class LobbySystem : Singleton<LobbySystem>
                 squeence = Singleton<TimerManager>.instance.AddTimer(100, -1, (e) =>
                 {
                     Singleton<UIEventManager>.GetInstance().DispatchUIEvent(enUIEventID.Lobby_HareTortoiseUI_Update, ex);
-                    if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize)
+                    if (ex.versionUpdateInfo.downloadTotalSize == ex.versionUpdateInfo.currentdownloadSize || ex.versionUpdateInfo.downState != enDownState.Downing)
                     {
                         Singleton<TimerManager>.instance.RemoveTimer(squeence);
                     }

@@ -279,6 +279,11 @@ public class ThreadSystem : Singleton<ThreadSystem>
             Debug.LogError("线程下载资源完成    " + versionUpdateInfo.currentdownloadSize + "    " + versionUpdateInfo.downloadTotalSize); 
  
         }
+        else
+        {
+            //下载不全，下次点击接着下载
+            versionUpdateInfo.downState = enDownState.None;
+        }
     }
 }
 #endif

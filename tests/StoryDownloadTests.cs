@@ -84,10 +84,19 @@ public class StoryDownloadTests
         {
             SStartTests.Boot(server, data);
             SStartTests.RunUntil(() => Engine.Find("LobbyUIForm") != null);
+            int progressEvents = 0;
+            Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.Lobby_RedHatUI_Update, e => progressEvents++);
+            Singleton<UIEventManager>.GetInstance().AddUIEventListener(enUIEventID.Lobby_HareTortoiseUI_Update, e => progressEvents++);
             server.Stop();
             Engine.Tap("Button_Hat");
-            SStartTests.RunUntil(() => !VersionUpdateSystem.GetInstance().IsDowning(enAssetType.REDHAT));
+            Engine.Tap("Button_HareTortoise");
+            SStartTests.RunUntil(() => !VersionUpdateSystem.GetInstance().IsDowning(enAssetType.REDHAT) && !VersionUpdateSystem.GetInstance().IsDowning(enAssetType.HARETORTOISE));
             Assert.False(VersionUpdateSystem.GetInstance().IsAssetDown(enAssetType.REDHAT));
+            // The failed downloads' progress timers stop: no more progress events.
+            Engine.RunFor(0.5f);
+            int afterFailure = progressEvents;
+            Engine.RunFor(1f);
+            Assert.Equal(afterFailure, progressEvents);
 
             server.Start();
             Engine.Tap("Button_Hat");
